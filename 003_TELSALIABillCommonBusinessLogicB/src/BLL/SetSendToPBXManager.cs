@@ -1,0 +1,6 @@
+namespace TELSALIA.BillCommon.BusinessLogic.BLL
+{
+    public class SetSendToPBXManager
+    {
+    }
+}
