@@ -63,7 +63,7 @@ namespace SIPRecordingService
             strCode = "";
             strDateTime = "";
             bool bResult = true;
-            string strTempCode = SoftReg.Decrypt(key, this.LicenseCode);
+            string strTempCode = Decrypt(key, this.LicenseCode);
             if (strTempCode.Length <= 0)
                 return false;
             string[] strCodeList = strTempCode.Split(new char[] { ',' });

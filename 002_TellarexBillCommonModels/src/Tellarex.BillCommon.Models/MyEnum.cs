@@ -92,7 +92,9 @@ namespace TELSALIA.BillCommon.Models.CustomModel
             /// <summary>
             /// 未知
             /// </summary>
-            未知
+            未知,
+            本地电话, 国内长途移动, IP电话, 本地语音通讯, 本地互联网通讯, 本地400800, 其他,
+            IP, 互联网, 共享通话, 内部, 国际, 称际, 网络, 集团网
         }
 
         /// <summary>
@@ -448,7 +450,10 @@ namespace TELSALIA.BillCommon.Models.CustomModel
         public enum UpDownType
         {
             UP,
-            Down
+            Down,
+            Up = UP,
+            Prev = UP,
+            Next = Down
         }
 
         /// <summary>

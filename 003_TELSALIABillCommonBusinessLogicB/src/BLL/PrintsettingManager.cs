@@ -29,7 +29,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Add(Printsetting model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Add(model, ref strReturn);
+            return dal.Add(model, out strReturn);
         }
         /// <summary>
         /// 更新一条数据
@@ -37,7 +37,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(Printsetting model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model, ref strReturn);
+            return dal.Update(model, out strReturn);
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Delete(string condition, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Delete(condition, ref strReturn);
+            return dal.Delete(condition, out strReturn);
         }
 		/// <summary>
 		/// 得到一个对象实体

@@ -32,7 +32,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(AppConfig model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model,ref strReturn);
+            return dal.Update(model,out strReturn);
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Delete(string condition, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Delete(condition,ref strReturn);
+            return dal.Delete(condition,out strReturn);
         }
 
         /// <summary>

@@ -33,7 +33,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Add(Areadayrecord model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Add(model,ref strReturn);
+            return dal.Add(model,out strReturn);
         }
         /// <summary>
         /// 更新一条数据
@@ -41,7 +41,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(Areadayrecord model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model, ref strReturn);
+            return dal.Update(model, out strReturn);
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Delete(string condition, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Delete(condition, ref strReturn);
+            return dal.Delete(condition, out strReturn);
         }
 
         /// <summary>

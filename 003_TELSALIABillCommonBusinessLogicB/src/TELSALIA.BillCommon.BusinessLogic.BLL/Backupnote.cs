@@ -31,7 +31,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Add(Backupnote model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Add(model, ref strReturn);
+            return dal.Add(model, out strReturn);
         }
         /// <summary>
         /// 更新一条数据
@@ -39,7 +39,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(Backupnote model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model, ref strReturn);
+            return dal.Update(model, out strReturn);
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Delete(string condition, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Delete(condition, ref strReturn);
+            return dal.Delete(condition, out strReturn);
         }
 
         /// <summary>

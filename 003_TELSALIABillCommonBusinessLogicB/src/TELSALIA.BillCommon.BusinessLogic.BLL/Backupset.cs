@@ -32,7 +32,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Add(Backupset model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Add(model, ref strReturn);
+            return dal.Add(model, out strReturn);
         }
         /// <summary>
         /// 更新一条数据
@@ -40,7 +40,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(Backupset model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model, ref strReturn);
+            return dal.Update(model, out strReturn);
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Delete(string condition, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Delete(condition, ref strReturn);
+            return dal.Delete(condition, out strReturn);
         }
 
         /// <summary>

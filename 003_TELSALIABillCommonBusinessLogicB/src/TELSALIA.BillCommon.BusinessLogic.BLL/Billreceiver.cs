@@ -30,7 +30,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Add(Billreceiver model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Add(model, ref strReturn);
+            return dal.Add(model, out strReturn);
         }
         /// <summary>
         /// 更新一条数据
@@ -38,7 +38,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(Billreceiver model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model, ref strReturn);
+            return dal.Update(model, out strReturn);
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Delete(string condition, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Delete(condition, ref strReturn);
+            return dal.Delete(condition, out strReturn);
         }
 
         /// <summary>

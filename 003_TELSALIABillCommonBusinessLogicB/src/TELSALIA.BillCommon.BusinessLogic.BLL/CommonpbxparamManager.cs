@@ -36,7 +36,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Add(Commonpbxparam model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Add(model, ref strReturn);
+            return dal.Add(model, out strReturn);
         }
 
 
@@ -64,7 +64,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(Commonpbxparam model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model, ref strReturn);
+            return dal.Update(model, out strReturn);
         }
         #endregion
 
@@ -79,7 +79,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Delete(string condition, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Delete(condition, ref strReturn);
+            return dal.Delete(condition, out strReturn);
         }
         #endregion
 

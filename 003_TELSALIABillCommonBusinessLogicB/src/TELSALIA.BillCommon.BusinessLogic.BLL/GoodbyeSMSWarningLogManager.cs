@@ -28,7 +28,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Add(GoodbyeSMSWarningLog model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Add(model, ref strReturn);
+            return dal.Add(model, out strReturn);
         }
         #endregion
 
@@ -43,7 +43,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(GoodbyeSMSWarningLog model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model, ref strReturn);
+            return dal.Update(model, out strReturn);
         }
         #endregion
 
@@ -58,7 +58,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Delete(string condition, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Delete(condition, ref strReturn);
+            return dal.Delete(condition, out strReturn);
         }
         #endregion
 

@@ -39,7 +39,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Add(HangUpSmsSendRecord model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Add(model, ref strReturn);
+            return dal.Add(model, out strReturn);
         }
 
         #endregion
@@ -55,7 +55,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(HangUpSmsSendRecord model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model, ref strReturn);
+            return dal.Update(model, out strReturn);
         }
 
         public int UpdateContent(string Content, int ID)
@@ -75,7 +75,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Delete(string condition, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Delete(condition, ref strReturn);
+            return dal.Delete(condition, out strReturn);
         }
         #endregion
 

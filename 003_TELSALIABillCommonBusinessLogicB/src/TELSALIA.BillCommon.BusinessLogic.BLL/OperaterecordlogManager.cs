@@ -4,7 +4,7 @@ using System.Data;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.BillCommon.DataAccess.DALFactory;
 using TELSALIA.BillCommon.DataAccess.IDAL;
-using TELSALIA.BillCommon.Models.CustomModel.Enums;
+using static TELSALIA.BillCommon.Models.CustomModel.Enums;
 using TELSALIA.BillCommon.Models.DataModel;
 
 namespace TELSALIA.BillCommon.BusinessLogic.BLL
@@ -103,7 +103,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Add(Operaterecordlog model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Add(model, ref strReturn);
+            return dal.Add(model, out strReturn);
         }
         #endregion
 
@@ -118,7 +118,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(Operaterecordlog model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model, ref strReturn);
+            return dal.Update(model, out strReturn);
         }
 
         public int Update_Content(int OperateRecordID, string Content, out string strReturn)
@@ -139,7 +139,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Delete(string condition, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Delete(condition, ref strReturn);
+            return dal.Delete(condition, out strReturn);
         }
         #endregion
 

@@ -3,7 +3,7 @@ using System.Data;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.BillCommon.DataAccess.DALFactory;
 using TELSALIA.BillCommon.DataAccess.IDAL;
-using TELSALIA.BillCommon.Models.CustomModel.Enums;
+using static TELSALIA.BillCommon.Models.CustomModel.Enums;
 using TELSALIA.BillCommon.Models.DataModel;
 
 namespace TELSALIA.BillCommon.BusinessLogic.BLL
@@ -41,7 +41,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Add(Smstemplate model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Add(model, ref strReturn);
+            return dal.Add(model, out strReturn);
         }
         #endregion
 
@@ -56,7 +56,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(Smstemplate model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model, ref strReturn);
+            return dal.Update(model, out strReturn);
         }
         #endregion
 
@@ -71,7 +71,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Delete(string condition, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Delete(condition, ref strReturn);
+            return dal.Delete(condition, out strReturn);
         }
         #endregion
 

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using MySql.Data.MySqlClient;
 using TELSALIA.BillCommon.Models.DataModel;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using System.Data;
 using TELSALIA.BillCommon.Models.CustomModel;
 namespace TELSALIA.BillCommon.DataAccess.MySQLDAL

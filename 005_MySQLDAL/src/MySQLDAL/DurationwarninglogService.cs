@@ -1,7 +1,7 @@
 using System;
 using MySql.Data.MySqlClient;
 using System.Data;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using System.Text;
 using TELSALIA.BillCommon.Models.DataModel;
 using TELSALIA.BillCommon.DataAccess.IDAL;

@@ -5,7 +5,7 @@ using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.DataModel;
 using TELSALIA.BillCommon.Models.CustomModel;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using MySql.Data.MySqlClient;
 
 namespace TELSALIA.BillCommon.DataAccess.MySQLDAL

@@ -5,7 +5,7 @@ using System.Data;
 using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.DataModel;
 using TELSALIA.BillCommon.BusinessLogic.Common;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using MySql.Data.MySqlClient;
 
 namespace TELSALIA.BillCommon.DataAccess.MySQLDAL

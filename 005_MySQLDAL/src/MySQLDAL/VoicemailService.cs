@@ -4,7 +4,7 @@ using System.Text;
 using System.Data.SqlClient;
 using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.DataModel;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using MySql.Data.MySqlClient;
 
 namespace TELSALIA.BillCommon.DataAccess.MySQLDAL

@@ -2,12 +2,12 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using MySql.Data.MySqlClient;
 using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.DataModel;
 using TELSALIA.BillCommon.Models.CustomModel;
-using TELSALIA.BillCommon.Models.CustomModel.Enums;
+using static TELSALIA.BillCommon.Models.CustomModel.Enums;
 
 namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 {

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Text;
 using MySql.Data.MySqlClient;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.DataModel;
 

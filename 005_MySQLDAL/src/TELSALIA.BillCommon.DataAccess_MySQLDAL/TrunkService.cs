@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using MySql.Data.MySqlClient;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using System.Data.OleDb;
 using TELSALIA.BillCommon.Models.DataModel;
 using TELSALIA.BillCommon.DataAccess.IDAL;

@@ -6,7 +6,7 @@ using MySql.Data.MySqlClient;
 using TELSALIA.BillCommon.Models.DataModel;
 using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.CustomModel;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 
 namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Data;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.DataModel;
 using MySql.Data.MySqlClient;

@@ -3,7 +3,7 @@ using System.Data;
 using System.Text;
 using System.Collections.Generic;
 
-using TELSALIA.BillCommon.Models.CustomModel.Enums;
+using static TELSALIA.BillCommon.Models.CustomModel.Enums;
 using TELSALIA.BillCommon.Models.DataModel;
 using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.DataAccess.DALFactory;

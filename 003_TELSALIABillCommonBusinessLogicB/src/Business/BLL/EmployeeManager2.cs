@@ -52,7 +52,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
 		public int Add(TELSALIA.BillCommon.Models.DataModel.Employee model, out string strReturn)
 		{
              strReturn=string.Empty;
-			return dal.Add(model,ref strReturn);
+			return dal.Add(model,out strReturn);
 		}
 
         public int Add(List<TELSALIA.BillCommon.Models.DataModel.Employee> Models,out string strReturn)
@@ -278,7 +278,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
 		public int Delete(string condition, out string strReturn)
 		{
 			strReturn=string.Empty;
-			return dal.Delete(condition, ref strReturn);
+			return dal.Delete(condition, out strReturn);
 		}
 
 		/// <summary>

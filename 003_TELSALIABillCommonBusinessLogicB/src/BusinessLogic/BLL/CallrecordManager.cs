@@ -6,7 +6,7 @@ using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.DataAccess.DALFactory;
 using TELSALIA.BillCommon.Models.DataModel;
 using TELSALIA.BillCommon.Models.CustomModel;
-using TELSALIA.BillCommon.Models.CustomModel.Enums;
+using static TELSALIA.BillCommon.Models.CustomModel.Enums;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.LogLib;
 
@@ -654,7 +654,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(CallRecord model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model, ref strReturn);
+            return dal.Update(model, out strReturn);
         }
         /// <summary>
         /// 更新员工通话信息
@@ -667,7 +667,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Delete(string condition, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Delete(condition, ref strReturn);
+            return dal.Delete(condition, out strReturn);
         }
         /// <summary>
         /// 得到一个对象实体

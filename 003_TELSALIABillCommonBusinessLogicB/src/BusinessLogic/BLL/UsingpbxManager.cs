@@ -33,7 +33,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Add(Usingpbx model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Add(model, ref strReturn);
+            return dal.Add(model, out strReturn);
         }
 
         public int AddUsingPbx(Usingpbx model, out string strReturn)
@@ -59,7 +59,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(Usingpbx model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model, ref strReturn);
+            return dal.Update(model, out strReturn);
         }
         /// <summary>
         /// 删除一条数据

@@ -30,7 +30,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public void Add(WeiXinIntegration model, out string strReturn)
         {
             strReturn = string.Empty;
-            dal.Add(model, ref strReturn);
+            dal.Add(model, out strReturn);
         }
 
         /// <summary>

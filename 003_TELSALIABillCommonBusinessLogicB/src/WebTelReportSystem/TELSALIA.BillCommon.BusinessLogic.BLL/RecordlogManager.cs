@@ -32,7 +32,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
 		public int Add(TELSALIA.BillCommon.Models.DataModel.Recordlog model,out string strReturn)
 		{
             strReturn = string.Empty;
-			return dal.Add(model,ref strReturn);
+			return dal.Add(model,out strReturn);
 		}
 		/// <summary>
 		/// 更新一条数据
@@ -49,7 +49,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update_New(int RecordLogID, string RecordText, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update_New(RecordLogID, RecordText, ref strReturn);
+            return dal.Update_New(RecordLogID, RecordText, out strReturn);
         }
 
 		/// <summary>
@@ -58,7 +58,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
 		public int Delete(string condition,out string strReturn)
 		{			
             strReturn=string.Empty;
-            return dal.Delete(condition, ref strReturn);
+            return dal.Delete(condition, out strReturn);
 		}
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Add(AdministratorSet model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Add(model, ref  strReturn);
+            return dal.Add(model, out  strReturn);
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(AdministratorSet model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model, ref  strReturn);
+            return dal.Update(model, out  strReturn);
         }
         public int Update_New(AdministratorSet model, out string strReturn)
         {
@@ -44,7 +44,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Delete(string condition, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Delete(condition, ref  strReturn);
+            return dal.Delete(condition, out  strReturn);
         }
         /// <summary>
         /// 得到一个对象实体

@@ -18,7 +18,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Add(string aa, out string strReturn)
         {
             strReturn = string.Empty;
-            int rowsAffected = dal.Add(aa, ref strReturn);
+            int rowsAffected = dal.Add(aa, out strReturn);
             return rowsAffected;
         }
 
@@ -29,7 +29,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(SensitiveWords model, out string strReturn)
         {
             strReturn = string.Empty;
-            int rowsAffected = dal.Update(model, ref strReturn);
+            int rowsAffected = dal.Update(model, out strReturn);
             return rowsAffected;
         }
 
@@ -54,7 +54,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Delete(string condition, out string strReturn)
         {
             strReturn = string.Empty;
-            int rowsAffected = dal.Delete(condition, ref strReturn);
+            int rowsAffected = dal.Delete(condition, out strReturn);
             return rowsAffected;
         }
         #endregion  BasicMethod

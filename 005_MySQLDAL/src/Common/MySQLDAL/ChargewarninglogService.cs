@@ -3,7 +3,7 @@ using System.Data;
 using System.Text;
 using System.Data.SqlClient;
 using TELSALIA.BillCommon.DataAccess.IDAL;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using MySql.Data.MySqlClient;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.BillCommon.Models.DataModel;

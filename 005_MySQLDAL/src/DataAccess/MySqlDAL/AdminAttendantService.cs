@@ -1,7 +1,7 @@
 using System;
 using TELSALIA.BillCommon.Models.DataModel;
 using TELSALIA.BillCommon.DataAccess.IDAL;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using MySql.Data.MySqlClient;
 using System.Text;
 using System.Data;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Text;
 using System.Data.Common;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using MySql.Data;
 using MySql.Data.MySqlClient;
 using TELSALIA.BillCommon.Models.DataModel;

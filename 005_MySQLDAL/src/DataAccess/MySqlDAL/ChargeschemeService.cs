@@ -6,7 +6,7 @@ using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.DataModel;
 using TELSALIA.BillCommon.Models.CustomModel;
 using TELSALIA.BillCommon.BusinessLogic.Common;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 {
     /// <summary>

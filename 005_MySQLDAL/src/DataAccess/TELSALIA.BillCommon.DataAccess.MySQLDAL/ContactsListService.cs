@@ -3,7 +3,7 @@ using System.Data;
 using System.Text;
 using MySql.Data.MySqlClient;
 using TELSALIA.BillCommon.DataAccess.IDAL;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.BillCommon.Models.DataModel;
 namespace TELSALIA.BillCommon.DataAccess.MySQLDAL

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using MySql.Data.MySqlClient;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.BillCommon.Models.DataModel;

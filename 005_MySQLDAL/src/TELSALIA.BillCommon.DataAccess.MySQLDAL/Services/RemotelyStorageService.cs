@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.DataModel;
 using MySql.Data.MySqlClient;

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using TELSALIA.BillCommon.DataAccess.IDAL;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using MySql.Data.MySqlClient;
 
 using System.Text;

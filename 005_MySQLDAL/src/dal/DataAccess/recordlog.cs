@@ -4,7 +4,7 @@ using System.Text;
 using MySql.Data.MySqlClient;
 using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.DataModel;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 {

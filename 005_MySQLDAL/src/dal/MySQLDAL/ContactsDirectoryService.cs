@@ -4,7 +4,7 @@ using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.DataModel;
 using MySql.Data.MySqlClient;
 using TELSALIA.BillCommon.Models.CustomModel;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using System.Text;
 
 namespace TELSALIA.BillCommon.DataAccess.MySQLDAL

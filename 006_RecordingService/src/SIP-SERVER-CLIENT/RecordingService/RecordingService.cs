@@ -7,7 +7,7 @@ using System.Timers;
 using System.Windows.Forms;
 using TELSALIA.BillCommon.BusinessLogic.BLL;
 using TELSALIA.BillCommon.Models.DataModel;
-using GS.LogLib;
+using TELSALIA.LogLib;
 
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using NAudio.Wave;
@@ -55,6 +55,12 @@ namespace SIPRecordingService
         {
             timer.Stop();   //停止
         }
+
+        /// <summary>
+        /// 由主窗口启动、停止服务
+        /// </summary>
+        internal void StartService() { OnStart(null); }
+        internal void StopService() { OnStop(); }
 
         private void ThreadAction(object sender, ElapsedEventArgs e)
         {

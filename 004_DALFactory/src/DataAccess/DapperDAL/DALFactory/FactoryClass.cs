@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Configuration;
 using System.Reflection;
-using Loglib.LogWriter;
+using static TELSALIA.LogLib.LogWriter;
 
 namespace TELSALIA.BillCommon.DataAccess.DALFactory
 {

@@ -3,7 +3,7 @@ using System.Data;
 using System.Text;
 using System.Data.Common;
 using MySql.Data.MySqlClient;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 using TELSALIA.BillCommon.Models.DataModel;

@@ -5,7 +5,7 @@ using System.Text;
 
 using TELSALIA.BillCommon.DataAccess.IDAL;
 using MySql.Data.MySqlClient;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using TELSALIA.BillCommon.Models.DataModel;
 
 namespace TELSALIA.BillCommon.DataAccess.MySQLDAL

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Text;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using MySql.Data.MySqlClient;
 using TELSALIA.BillCommon.Models.DataModel;
 using TELSALIA.BillCommon.Models.CustomModel;

@@ -8,7 +8,7 @@ using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.DataModel;
 
 using TELSALIA.BillCommon.BusinessLogic.Common;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 
 namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 {

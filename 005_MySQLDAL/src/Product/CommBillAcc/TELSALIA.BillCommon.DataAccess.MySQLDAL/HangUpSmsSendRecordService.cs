@@ -5,7 +5,7 @@ using MySql.Data.MySqlClient;
 using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.DataModel;
 
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 
 

@@ -4,7 +4,7 @@ using TELSALIA.BillCommon.Models.DataModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using MySql.Data.MySqlClient;
 namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 {

@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 using System.Text;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using MySql.Data.MySqlClient;
 using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.DataModel;

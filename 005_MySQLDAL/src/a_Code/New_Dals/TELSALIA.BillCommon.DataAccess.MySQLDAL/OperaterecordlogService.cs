@@ -4,7 +4,7 @@ using TELSALIA.BillCommon.Models.DataModel;
 using System.Data;
 using MySql.Data.MySqlClient;
 using TELSALIA.BillCommon.DataAccess.IDAL;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using TELSALIA.BillCommon.BusinessLogic.Common;
 
 namespace TELSALIA.BillCommon.DataAccess.MySQLDAL

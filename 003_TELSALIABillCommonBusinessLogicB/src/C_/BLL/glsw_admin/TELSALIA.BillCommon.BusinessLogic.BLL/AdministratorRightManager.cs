@@ -30,7 +30,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Add(AdministratorRight model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Add(model, ref strReturn);
+            return dal.Add(model, out strReturn);
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(AdministratorRight model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model, ref strReturn);
+            return dal.Update(model, out strReturn);
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Add(Chargewarninglog model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Add(model, ref strReturn);
+            return dal.Add(model, out strReturn);
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Update(Chargewarninglog model, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Update(model, ref strReturn);
+            return dal.Update(model, out strReturn);
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
         public int Delete(string condition, out string strReturn)
         {
             strReturn = string.Empty;
-            return dal.Delete(condition, ref strReturn);
+            return dal.Delete(condition, out strReturn);
         }
 
         /// <summary>

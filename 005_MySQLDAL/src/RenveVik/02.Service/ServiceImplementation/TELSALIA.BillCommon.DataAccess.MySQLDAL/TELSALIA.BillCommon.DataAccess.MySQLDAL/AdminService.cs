@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using TELSALIA.BillCommon.DataAccess.IDAL;
 using TELSALIA.BillCommon.Models.CustomModel;
 using TELSALIA.BillCommon.Models.DataModel;
-using Database;
+using TELSALIA.BillCommon.DataAccess.Database;
 using MySql.Data.MySqlClient;
 
 using TELSALIA.BillCommon.BusinessLogic.Common;

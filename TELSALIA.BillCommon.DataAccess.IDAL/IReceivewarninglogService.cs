@@ -1,0 +1,27 @@
+using System.Data.Common;
+using System.Data;
+using System.Text;
+using System;
+using TELSALIA.BillCommon.BusinessLogic.Common;
+using TELSALIA.BillCommon.Models.DataModel;
+
+namespace TELSALIA.BillCommon.DataAccess.IDAL
+{
+    /// <summary>
+    /// 数据访问接口：ReceivewarninglogService
+    /// </summary>
+    public interface IReceivewarninglogService
+    {
+        int Add(TELSALIA.BillCommon.Models.DataModel.Receivewarninglog model,out string strReturn);
+        int Update(TELSALIA.BillCommon.Models.DataModel.Receivewarninglog model,out string strReturn);
+        int Delete(string condition,out string strReturn);
+        bool Exists(int ReceiveWarningLogID);
+        Object GetObject(string filedName,string condition);
+        Object GetObject(string filedName,string condition,string orderField);
+        TELSALIA.BillCommon.Models.DataModel.Receivewarninglog GetModel(int ReceiveWarningLogID);
+        DataTable GetDataTable(string condition);
+        DataTable PageSelect(int PageIndex, int PageSize, string Where);
+        int SelectCount(string Where);
+        int UpdateContent(string Set,string Where);
+    }
+}

@@ -1,0 +1,21 @@
+using System.Data.SqlClient;
+using System.Data;
+using System.Text;
+using System;
+using TELSALIA.BillCommon.Models.DataModel;
+
+namespace TELSALIA.BillCommon.DataAccess.IDAL
+{
+    /// <summary>
+    /// 数据访问接口：VoicemailService
+    /// </summary>
+    public interface IVoicemailService
+    {
+        int Add(Voicemail model, out string strReturn);
+        int Update(Voicemail model, out string strReturn);
+        int Delete(string condition, out string strReturn);
+        DataTable GetDataTable(string condition);
+        DataTable PageSelect(int PageIndex, int PageSize, string Where);
+        int SelectCount(string Where);
+    }
+}
