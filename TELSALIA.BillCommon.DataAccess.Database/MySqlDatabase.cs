@@ -29,7 +29,7 @@ namespace TELSALIA.BillCommon.DataAccess.Database
         public override void Open(string sql, string connString)
         {
             DataTable = new DataTable();
-            using (MySqlDataAdapter adapter = new MySqlDataAdapter(sql, connString))
+            using (MySqlDataAdapter adapter = new MySqlDataAdapter(sql, MySqlDatabase.Connect(connString)))
             {
                 adapter.Fill(DataTable);
             }
@@ -57,7 +57,7 @@ namespace TELSALIA.BillCommon.DataAccess.Database
         {
             try
             {
-                using (MySqlConnection conn = new MySqlConnection(connString))
+                using (MySqlConnection conn = MySqlDatabase.Connect(connString))
                 using (MySqlCommand cmd = MySqlDatabase.CreateCommand(conn, sql, parameters))
                 {
                     conn.Open();
@@ -76,7 +76,7 @@ namespace TELSALIA.BillCommon.DataAccess.Database
         {
             try
             {
-                using (MySqlConnection conn = new MySqlConnection(connString))
+                using (MySqlConnection conn = MySqlDatabase.Connect(connString))
                 using (MySqlCommand cmd = MySqlDatabase.CreateCommand(conn, sql, parameters))
                 {
                     conn.Open();
@@ -97,6 +97,14 @@ namespace TELSALIA.BillCommon.DataAccess.Database
     /// </summary>
     public static class MySqlDatabase
     {
+        /// <summary>
+        /// 新建连接：DAL的语句用到用户变量（set @rownum），连接需允许
+        /// </summary>
+        internal static MySqlConnection Connect(string connString)
+        {
+            return new MySqlConnection(new MySqlConnectionStringBuilder(connString) { AllowUserVariables = true }.ConnectionString);
+        }
+
         internal static MySqlCommand CreateCommand(MySqlConnection conn, string sql, MySqlParameter[] parameters)
         {
             MySqlCommand cmd = new MySqlCommand(sql, conn);
@@ -119,7 +127,7 @@ namespace TELSALIA.BillCommon.DataAccess.Database
         /// </summary>
         public static MySqlDataReader GetDataReader(string sql, string connString, params MySqlParameter[] parameters)
         {
-            MySqlConnection conn = new MySqlConnection(connString);
+            MySqlConnection conn = MySqlDatabase.Connect(connString);
             try
             {
                 conn.Open();
@@ -151,7 +159,7 @@ namespace TELSALIA.BillCommon.DataAccess.Database
         {
             try
             {
-                using (MySqlConnection conn = new MySqlConnection(connString))
+                using (MySqlConnection conn = MySqlDatabase.Connect(connString))
                 {
                     conn.Open();
                     return true;
@@ -176,7 +184,7 @@ namespace TELSALIA.BillCommon.DataAccess.Database
 
         public void BeginTrans(string connString, IsolationLevel level)
         {
-            _conn = new MySqlConnection(connString);
+            _conn = MySqlDatabase.Connect(connString);
             _conn.Open();
             _trans = _conn.BeginTransaction(level);
         }

@@ -12,6 +12,8 @@ namespace TELSALIA.BillCommon.DataAccess.IDAL
     public interface IHangUpSmsSendRecordService
     {
         int Add(HangUpSmsSendRecord model, out string strReturn);
+        int Update(HangUpSmsSendRecord model, out string strReturn);
+        int Delete(string condition, out string strReturn);
         bool Exists(int MsgID);
         object GetObject(string filedName, string condition);
         object GetObject(string filedName, string condition, string orderField);

@@ -12,6 +12,7 @@ namespace TELSALIA.BillCommon.DataAccess.IDAL
     public interface IWeiXinIntegrationService
     {
         int Add(WeiXinIntegration model,out string strReturn);
+        bool Exists(string AppID);
         int Delete(string condition, out string strReturn);
         object GetObject(string filedName, string condition);
         object GetObject(string filedName, string condition, string orderField);

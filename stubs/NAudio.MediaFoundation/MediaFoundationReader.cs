@@ -15,11 +15,17 @@ namespace NAudio.MediaFoundation
         public MediaFoundationReader(string file)
         {
             if (file == null) throw new ArgumentNullException(nameof(file));
-            FileName = Path.GetFullPath(file);
+            FileName = LocalPath(file);
             waveReader = new WaveFileReader(FileName);
         }
 
         internal string FileName { get; }
+
+        // Media Foundation takes Windows paths: here '\' is read as the directory separator.
+        internal static string LocalPath(string path)
+        {
+            return Path.GetFullPath(path.Replace('\\', Path.DirectorySeparatorChar));
+        }
 
         internal WaveFileReader WaveReader
         {

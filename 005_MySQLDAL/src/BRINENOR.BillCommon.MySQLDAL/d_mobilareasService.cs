@@ -166,7 +166,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int headCode)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select count(ID) from d_mobilarea");
+			strSql.Append("select count(MobilAreaID) from d_mobilarea");
 			strSql.Append(" where ");
 			strSql.Append(" HeadCode = ?HeadCode  ");
 			MySqlParameter[] parameters = {new MySqlParameter("?HeadCode", MySqlDbType.Int32)};
@@ -190,7 +190,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(string headCode)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_mobilarea");
+            strSql.Append("select count(MobilAreaID) from d_mobilarea");
             strSql.Append(" where ");
             strSql.Append(" HeadCode = ?HeadCode  ");
             MySqlParameter[] parameters = { new MySqlParameter("?HeadCode", MySqlDbType.Int32) };

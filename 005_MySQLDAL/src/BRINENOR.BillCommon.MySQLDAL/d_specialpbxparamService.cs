@@ -132,7 +132,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int SpecialPbxParamID)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select count(ID) from d_specialpbxparam");
+			strSql.Append("select count(SpecialPbxParamID) from d_specialpbxparam");
 			strSql.Append(" where ");
 			strSql.Append(" SpecialPbxParamID = ?SpecialPbxParamID  ");
 			MySqlParameter[] parameters = {new MySqlParameter("?SpecialPbxParamID", MySqlDbType.Int32)};

@@ -141,7 +141,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int TelephoneAreaID)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select count(ID) from d_telephonearea");
+			strSql.Append("select count(TelephoneAreaID) from d_telephonearea");
 			strSql.Append(" where ");
 			strSql.Append(" TelephoneAreaID = ?TelephoneAreaID  ");
 			MySqlParameter[] parameters = {new MySqlParameter("?TelephoneAreaID", MySqlDbType.Int32)};
@@ -167,7 +167,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(string areaCode)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_telephonearea");
+            strSql.Append("select count(TelephoneAreaID) from d_telephonearea");
             strSql.Append(" where ");
             strSql.Append(" areaCode = ?areaCode  ");
             MySqlParameter[] parameters = { new MySqlParameter("?areaCode", MySqlDbType.Int32) };

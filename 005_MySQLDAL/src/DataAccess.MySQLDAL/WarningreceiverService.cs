@@ -118,7 +118,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 		public bool Exists(int WarningReceiverID)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select count(ID) from d_warningreceiver");
+			strSql.Append("select count(WarningReceiverID) from d_warningreceiver");
 			strSql.Append(" where ");
 			strSql.Append(" WarningReceiverID = ?WarningReceiverID  ");
 			MySqlParameter[] parameters = {

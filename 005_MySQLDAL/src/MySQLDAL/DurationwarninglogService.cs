@@ -238,7 +238,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 		public bool Exists(int DurationWarningLogID)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select count(ID) from d_durationwarninglog");
+			strSql.Append("select count(DurationWarningLogID) from d_durationwarninglog");
 			strSql.Append(" where ");
 			strSql.Append(" DurationWarningLogID = ?DurationWarningLogID  ");
 			MySqlParameter[] parameters = {

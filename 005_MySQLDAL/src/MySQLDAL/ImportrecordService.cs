@@ -147,7 +147,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int ImportRecordID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_importrecord");
+            strSql.Append("select count(ImportRecordID) from d_importrecord");
             strSql.Append(" where ");
             strSql.Append(" ImportRecordID = ?ImportRecordID  ");
             MySqlParameter[] parameters ={

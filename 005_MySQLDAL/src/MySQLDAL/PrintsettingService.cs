@@ -151,7 +151,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 		{
 		    StringBuilder strSql=new StringBuilder();  
 			
-			strSql.Append("select count(ID) from d_printsetting");
+			strSql.Append("select count(*) from d_printsetting");
 			strSql.Append(" where ");
 			strSql.Append(" HeaderContent = ?HeaderContent and  ");
 			strSql.Append(" HeaderFontfamily = ?HeaderFontfamily and  ");

@@ -161,7 +161,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 		{
 		    StringBuilder strSql=new StringBuilder();  
 			
-			strSql.Append("select count(ID) from d_warningsendset");
+			strSql.Append("select count(*) from d_warningsendset");
 			
 			
 			

@@ -294,7 +294,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int OutputIntegrationID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_outputintegration");
+            strSql.Append("select count(OutputIntegrationID) from d_outputintegration");
             strSql.Append(" where ");
             strSql.Append(" OutputIntegrationID = ?OutputIntegrationID  ");
             MySqlParameter[] parameters = {

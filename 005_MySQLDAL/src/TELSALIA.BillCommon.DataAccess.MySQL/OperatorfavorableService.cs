@@ -178,7 +178,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int OperatorFavorableID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_operatorfavorable");
+            strSql.Append("select count(OperatorFavorableID) from d_operatorfavorable");
             strSql.Append(" where ");
             strSql.Append(" OperatorFavorableID = ?OperatorFavorableID  ");
             MySqlParameter[] parameters ={

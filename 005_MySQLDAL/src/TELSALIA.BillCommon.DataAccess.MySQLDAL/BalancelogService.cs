@@ -185,7 +185,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int BalanceLogID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_balancelog");
+            strSql.Append("select count(BalanceLogID) from d_balancelog");
             strSql.Append(" where ");
             strSql.Append(" BalanceLogID = ?BalanceLogID  ");
             MySqlParameter[] parameters = {

@@ -166,8 +166,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists()
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_billfilter");
-            strSql.Append(" where ");
+            strSql.Append("select count(*) from d_billfilter");
 
             MySqlParameter[] parameters = {
 					};

@@ -260,7 +260,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 
             #region 参数
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_resourceoccupylog");
+            strSql.Append("select count(ResourceOccupyLogID) from d_resourceoccupylog");
             strSql.Append(" where ");
             strSql.Append(" ResourceOccupyLogID = ?ResourceOccupyLogID  ");
 

@@ -212,7 +212,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int UsingPbxID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_usingpbx");
+            strSql.Append("select count(UsingPbxID) from d_usingpbx");
             strSql.Append(" where ");
             strSql.Append(" UsingPbxID = ?UsingPbxID  ");
             MySqlParameter[] parameters = {

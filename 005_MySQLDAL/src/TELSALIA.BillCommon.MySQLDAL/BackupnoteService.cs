@@ -135,7 +135,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 		public bool Exists(int BackupNoteID)
 		{
 			StringBuilder strSql=new StringBuilder();
-            strSql.Append("select count(ID) from d_backupnote");
+            strSql.Append("select count(BackupNoteID) from d_backupnote");
 			strSql.Append(" where ");
 			strSql.Append(" BackupNoteID = ?BackupNoteID  ");
 			MySqlParameter[] parameters = {

@@ -137,7 +137,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists()
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_backupset");
+            strSql.Append("select count(*) from d_backupset");
             MySqlParameter[] parameters = {
 			};
 

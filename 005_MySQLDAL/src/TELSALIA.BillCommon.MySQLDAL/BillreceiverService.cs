@@ -118,7 +118,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 		public bool Exists(int BillReceiverID)
 		{
 			StringBuilder strSql=new StringBuilder();
-            strSql.Append("select count(ID) from d_billreceiver");
+            strSql.Append("select count(BillReceiverID) from d_billreceiver");
 			strSql.Append(" where ");
 			strSql.Append(" BillReceiverID = ?BillReceiverID  ");
 			MySqlParameter[] parameters = {

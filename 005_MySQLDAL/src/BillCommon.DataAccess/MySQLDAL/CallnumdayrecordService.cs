@@ -165,7 +165,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 		public bool Exists(int CallNumDayRecordID)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select count(ID) from m_callnumdayrecord");
+			strSql.Append("select count(CallNumDayRecordID) from m_callnumdayrecord");
 			strSql.Append(" where ");
 			strSql.Append(" CallNumDayRecordID = ?CallNumDayRecordID  ");
 			MySqlParameter[] parameters = {

@@ -212,7 +212,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int ChargeWarningLogID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_chargewarninglog");
+            strSql.Append("select count(ChargeWarningLogID) from d_chargewarninglog");
             strSql.Append(" where ");
             strSql.Append(" ChargeWarningLogID = ?ChargeWarningLogID  ");
             MySqlParameter[] parameters = {

@@ -119,8 +119,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 		public bool Exists()
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select count(ID) from d_billinfo");
-			strSql.Append(" where ");
+			strSql.Append("select count(*) from d_billinfo");
 			MySqlParameter[] parameters = {
 			};
 

@@ -218,7 +218,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int DepartmentID)
         {
             StringBuilder strSql=new StringBuilder();
-            strSql.Append("select count(ID) from d_department");
+            strSql.Append("select count(DepartmentID) from d_department");
             strSql.Append(" where ");
             strSql.Append(" DepartmentID = ?DepartmentID  ");
             MySqlParameter[] parameters = {

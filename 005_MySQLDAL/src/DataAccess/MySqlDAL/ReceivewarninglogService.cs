@@ -185,7 +185,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int ReceiveWarningLogID)
         {
             StringBuilder strSql=new StringBuilder();
-            strSql.Append("select count(ID) from d_receivewarninglog");
+            strSql.Append("select count(ReceiveWarningLogID) from d_receivewarninglog");
             strSql.Append(" where ");
             strSql.Append(" ReceiveWarningLogID = ?ReceiveWarningLogID  ");
             

@@ -361,7 +361,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int CallRecordID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_CallRecord");
+            strSql.Append("select count(CallRecordID) from d_CallRecord");
             strSql.Append(" where ");
             strSql.Append(" CallRecordID = ?CallRecordID  ");
             MySqlParameter[] parameters = {

@@ -126,7 +126,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 		public bool Exists(int ChargeSchemeID,int TelephoneAreaID)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select count(ID) from d_chargecontainarea");
+			strSql.Append("select count(*) from d_chargecontainarea");
 			strSql.Append(" where ");
 			strSql.Append(" ChargeSchemeID = ?ChargeSchemeID and  ");
 			strSql.Append(" TelephoneAreaID = ?TelephoneAreaID  ");

@@ -132,7 +132,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 		public bool Exists(int ChargeFavorableID)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select count(ID) from d_chargefavorable");
+			strSql.Append("select count(ChargeFavorableID) from d_chargefavorable");
 			strSql.Append(" where ");
 			strSql.Append(" ChargeFavorableID = ?ChargeFavorableID  ");
 			MySqlParameter[] parameters = {

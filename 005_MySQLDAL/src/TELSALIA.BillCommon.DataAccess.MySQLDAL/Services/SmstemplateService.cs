@@ -149,7 +149,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int temeplateId)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from m_smstemplate");
+            strSql.Append("select count(temeplateId) from m_smstemplate");
             strSql.Append(" where ");
             strSql.Append(" temeplateId = ?temeplateId  ");
             MySqlParameter[] parameters = { new MySqlParameter("?temeplateId", MySqlDbType.Int32) };

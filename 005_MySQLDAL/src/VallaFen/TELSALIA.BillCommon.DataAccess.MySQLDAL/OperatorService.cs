@@ -216,7 +216,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select count(ID) from d_operator");
+			strSql.Append("select count(OperatorID) from d_operator");
 			strSql.Append(" where ");
 						strSql.Append(" OperatorID = ?OperatorID  ");
 						

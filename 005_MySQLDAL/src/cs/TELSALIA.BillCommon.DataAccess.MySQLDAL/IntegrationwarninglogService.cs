@@ -165,7 +165,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int IntegrationWarningLogID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_integrationwarninglog");
+            strSql.Append("select count(IntegrationWarningLogID) from d_integrationwarninglog");
             strSql.Append(" where ");
             strSql.Append(" IntegrationWarningLogID = ?IntegrationWarningLogID  ");
             MySql.Data.MySqlClient.MySqlParameter[] parameters = {

@@ -148,7 +148,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int RecordLogID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_recordlog");
+            strSql.Append("select count(RecordLogID) from d_recordlog");
             strSql.Append(" where ");
             strSql.Append(" RecordLogID = ?RecordLogID  ");
             MySqlParameter[] parameters = {

@@ -502,7 +502,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int CommonPbxParamID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_commonpbxparam");
+            strSql.Append("select count(CommonPbxParamID) from d_commonpbxparam");
             strSql.Append(" where ");
             strSql.Append(" CommonPbxParamID = ?CommonPbxParamID  ");
             MySqlParameter[] parameters = {

@@ -489,7 +489,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int CallDayRecordID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from m_calldayrecord");
+            strSql.Append("select count(CallDayRecordID) from m_calldayrecord");
             strSql.Append(" where ");
             strSql.Append(" CallDayRecordID = ?CallDayRecordID  ");
             MySqlParameter[] parameters = {

@@ -85,12 +85,77 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 		}
 		
 		/// <summary>
+		/// 更新一条数据
+		/// </summary>
+        public int Update(HangUpSmsSendRecord model, out string strReturn)
+		{
+            strReturn = string.Empty;
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("update m_HangUpSmsSendRecord set ");
+			strSql.Append("ExamineContent=?ExamineContent,ExamineUser=?ExamineUser,SendDate=?SendDate,SendTime=?SendTime,ReceiveNumber=?ReceiveNumber,");
+			strSql.Append("MsgContent=?MsgContent,MsgWordsCount=?MsgWordsCount,MsgCount=?MsgCount,SendResult=?SendResult,CallDirection=?CallDirection");
+			strSql.Append(" where MsgID=?MsgID ");
+            MySqlParameter[] parameters = {
+					new MySqlParameter("?ExamineContent", MySqlDbType.VarChar,400),
+					new MySqlParameter("?ExamineUser", MySqlDbType.VarChar,50),
+					new MySqlParameter("?SendDate", MySqlDbType.VarChar,50),
+					new MySqlParameter("?SendTime", MySqlDbType.VarChar,50),
+					new MySqlParameter("?ReceiveNumber", MySqlDbType.VarChar,50),
+					new MySqlParameter("?MsgContent", MySqlDbType.VarChar,400),
+					new MySqlParameter("?MsgWordsCount", MySqlDbType.Int32,4),
+					new MySqlParameter("?MsgCount", MySqlDbType.Int32,4),
+					new MySqlParameter("?SendResult", MySqlDbType.Int32,4),
+					new MySqlParameter("?CallDirection", MySqlDbType.VarChar,50),
+					new MySqlParameter("?MsgID", MySqlDbType.Int32,4)};
+
+            parameters[0].Value = CommValidate.ConvertEmptyOrNull(model.ExamineContent);
+			parameters[1].Value = CommValidate.ConvertEmptyOrNull(model.ExamineUser);
+			parameters[2].Value = CommValidate.ConvertEmptyOrNull(model.SendDate);
+			parameters[3].Value = CommValidate.ConvertEmptyOrNull(model.SendTime);
+			parameters[4].Value = CommValidate.ConvertEmptyOrNull(model.ReceiveNumber);
+			parameters[5].Value = CommValidate.ConvertEmptyOrNull(model.MsgContent);
+			parameters[6].Value = CommValidate.ConvertEmptyOrNull(model.MsgWordsCount);
+			parameters[7].Value = CommValidate.ConvertEmptyOrNull(model.MsgCount);
+			parameters[8].Value = CommValidate.ConvertEmptyOrNull(model.SendResult);
+            parameters[9].Value = CommValidate.ConvertEmptyOrNull(model.CallDirection);
+            parameters[10].Value = model.MsgID;
+
+            int result =MySqlExecuter.ExecuteSQL(CnString, strSql.ToString(),parameters);
+
+            if (result != 0)//发生数据库异常
+            {
+                strReturn = MySqlExecuter.LastException.Message;
+            }
+            return result;
+		}
+
+		/// <summary>
+		/// 删除数据
+		/// </summary>
+        public int Delete(string condition, out string strReturn)
+        {
+            strReturn = string.Empty;
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("delete from m_HangUpSmsSendRecord ");
+            if (condition.Trim() != "")
+            {
+                strSql.Append(" where " + condition);
+            }
+            int result = MySqlExecuter.ExecuteSQL(CnString, strSql.ToString());
+            if (result != 0)//发生数据库异常
+            {
+                strReturn = MySqlExecuter.LastException.Message;
+            }
+            return result;
+        }
+
+		/// <summary>
 		/// 是否存在该记录
 		/// </summary>
 		public bool Exists(int MsgID)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select count(ID) from m_HangUpSmsSendRecord");
+			strSql.Append("select count(MsgID) from m_HangUpSmsSendRecord");
 			strSql.Append(" where ");
 			strSql.Append(" MsgID = ?MsgID  ");
 			MySqlParameter[] parameters = {

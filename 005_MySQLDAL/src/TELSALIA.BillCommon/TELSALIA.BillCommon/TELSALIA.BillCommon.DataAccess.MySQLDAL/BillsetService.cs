@@ -147,7 +147,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists()
         {
             StringBuilder strSql=new StringBuilder();
-            strSql.Append("select count(ID) from d_billset");
+            strSql.Append("select count(*) from d_billset");
             object obj = MySqlExecuter.ExecuteScalar(CnString, strSql.ToString());
             if (obj != null && obj.ToString()!="0")
             {

@@ -176,7 +176,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int OperateRecordID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_operaterecordlog");
+            strSql.Append("select count(OperateRecordID) from d_operaterecordlog");
             strSql.Append(" where ");
             strSql.Append(" OperateRecordID = ?OperateRecordID  ");
             MySqlParameter[] parameters = {

@@ -63,6 +63,20 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         }
         
         /// <summary>
+        /// 是否存在该记录（AppID：公司ID）
+        /// </summary>
+        public bool Exists(string AppID)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select count(1) from d_WeiXinIntegration where CompanyID=?CompanyID");
+            MySqlParameter[] parameters = {
+					new MySqlParameter("?CompanyID", MySqlDbType.VarChar,50)};
+            parameters[0].Value = AppID;
+            object obj = MySqlExecuter.ExecuteScalar(CnString, strSql.ToString(), parameters);
+            return obj != null && obj.ToString() != "0";
+        }
+
+        /// <summary>
         /// 删除一条数据
         /// </summary>
         public int Delete(string condition, out string strReturn)

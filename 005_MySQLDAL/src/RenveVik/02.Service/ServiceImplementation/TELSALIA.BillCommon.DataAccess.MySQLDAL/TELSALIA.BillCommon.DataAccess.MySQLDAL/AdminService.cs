@@ -237,7 +237,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public bool Exists(int AdminID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(ID) from d_admin");
+            strSql.Append("select count(AdminID) from d_admin");
             strSql.Append(" where ");
             strSql.Append(" AdminID = ?AdminID  ");
             MySqlParameter[] parameters = {
