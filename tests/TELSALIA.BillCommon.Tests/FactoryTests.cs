@@ -24,7 +24,7 @@ namespace TELSALIA.BillCommon.Tests
             IAppConfigService dal = (IAppConfigService)FactoryClass.CreateDataAccess("AppConfigService");
             string strReturn;
             Assert.NotEqual(0, dal.Update("update s_NoSuchTable set ItemValue='1'", out strReturn));
-            Assert.Contains("s_NoSuchTable", strReturn);
+            Assert.Contains("doesn't exist", strReturn);
             Assert.Equal(0, dal.Update("update s_AppConfig set ItemValue='1' where 1=0", out strReturn));
             Assert.Equal("", strReturn);
         }
