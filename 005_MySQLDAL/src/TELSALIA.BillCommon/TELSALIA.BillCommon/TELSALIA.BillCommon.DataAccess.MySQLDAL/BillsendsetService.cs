@@ -84,7 +84,6 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             strSql.Append(" ProxyPort = ?ProxyPort , ");
             strSql.Append(" ProxyName = ?ProxyName , ");
             strSql.Append(" ProxyPassWord = ?ProxyPassWord  ");
-            strSql.Append(" where  ");
             MySqlParameter[] parameters = {
 					new MySqlParameter("?ServerAddress", MySqlDbType.VarChar,50),
 					new MySqlParameter("?Port", MySqlDbType.Int32,11),
