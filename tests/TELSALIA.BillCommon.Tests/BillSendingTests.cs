@@ -10,7 +10,7 @@ namespace TELSALIA.BillCommon.Tests
     public class BillSendingTests
     {
         [Fact]
-        public void BillSetReadsBack()
+        public void BillSetIsAddedThenUpdated()
         {
             DateTime t = new DateTime(2024, 6, 1, 8, 0, 0);
             string msg;
@@ -20,6 +20,9 @@ namespace TELSALIA.BillCommon.Tests
             Assert.Equal(18, set.MonthBalanceDay);
             Assert.Equal("Monday", set.WeekBalanceCyc);
             Assert.Equal(t.AddHours(2), set.DaySendTime);
+            set.MonthBalanceDay = 20;
+            Assert.Equal(0, new BillsetManager().Update(set, out msg));
+            Assert.Equal(20, new BillsetManager().GetModel().MonthBalanceDay);
         }
 
         [Fact]

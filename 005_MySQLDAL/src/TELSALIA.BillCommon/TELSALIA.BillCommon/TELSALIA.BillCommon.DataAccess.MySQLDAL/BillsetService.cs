@@ -90,7 +90,6 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             strSql.Append(" MonthSendTime = ?MonthSendTime , ");
             strSql.Append(" WeekBalanceCyc = ?WeekBalanceCyc , ");
             strSql.Append(" WeekBalanceTime = ?WeekBalanceTime  ");
-            strSql.Append(" where IsMonthSend=@IsMonthSend and IsWeekSend=@IsWeekSend and IsDaySend=@IsDaySend and MonthBalanceCyc=@MonthBalanceCyc and MonthBalanceDay=@MonthBalanceDay and MonthBalanceTime=@MonthBalanceTime and MonthSendTime=@MonthSendTime and WeekBalanceCyc=@WeekBalanceCyc and WeekBalanceTime=@WeekBalanceTime and WeekSendTime=@WeekSendTime and DayBalanceCyc=@DayBalanceCyc and DaySendTime=@DaySendTime  ");
             MySqlParameter[] parameters = {
 					new MySqlParameter("?IsMonthSend", MySqlDbType.Int32,11),
 					new MySqlParameter("?WeekSendTime", MySqlDbType.DateTime),
