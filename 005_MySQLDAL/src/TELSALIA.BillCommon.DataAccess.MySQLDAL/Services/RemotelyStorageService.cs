@@ -82,7 +82,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[5].Value = remotelyStorage.PassWord;
             parameters[6].Value = remotelyStorage.SynMode;
             parameters[7].Value = remotelyStorage.UploadCycle;
-            parameters[8].Value = remotelyStorage.UploadTime;
+            parameters[8].Value = remotelyStorage.UploadTime.TimeOfDay;
             int rows = MySqlExecuter.ExecuteSQL(CnString, sql, parameters);
             if (rows != 0)
             {
@@ -113,7 +113,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[5].Value = remotelyStorage.PassWord;
             parameters[6].Value = remotelyStorage.SynMode;
             parameters[7].Value = remotelyStorage.UploadCycle;
-            parameters[8].Value = remotelyStorage.UploadTime;
+            parameters[8].Value = remotelyStorage.UploadTime.TimeOfDay;
 
             int rows = MySqlExecuter.ExecuteSQL(CnString, sql, parameters);
             if (rows != 0)
