@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.Data;
+using TELSALIA.BillCommon.BusinessLogic.BLL;
+using TELSALIA.BillCommon.Models.DataModel;
+using Xunit;
+
+namespace TELSALIA.BillCommon.Tests
+{
+    /// <summary>J26: contacts imported from a sheet into their directories, with pinyin initials.</summary>
+    [Collection("db")]
+    public class ContactsTests
+    {
+        [Fact]
+        public void ImportMakesDirectoriesAndContactsWithInitials()
+        {
+            DataTable sheet = new DataTable();
+            foreach (string column in new[] { "目录名称", "联系人姓名", "部门名称", "职务名称", "移动电话" })
+                sheet.Columns.Add(column);
+            sheet.Rows.Add("J26总公司@销售部", "张三", "销售部", "经理", "13900002626");
+            sheet.Rows.Add("J26总公司", "李四", "", "", "13900002627");
+
+            Dictionary<DataRow, Dictionary<string, string>> rows;
+            ContactsListManager contacts = new ContactsListManager();
+            Assert.Equal(0, contacts.InsertModel(sheet, "j26", out rows));
+            Assert.Equal(2, rows.Count);
+
+            ContactsDirectoryManager directories = new ContactsDirectoryManager();
+            ContactsDirectory top = directories.GetModelList(directories.GetDataTable("ContactsDirectoryName='J26总公司'"))[0];
+            ContactsDirectory sales = directories.GetModelList(directories.GetDataTable("ParentContactsDirectoryID=" + top.ContactsDirectoryID))[0];
+            Assert.Equal(0, top.ParentContactsDirectoryID);
+            Assert.Equal("销售部", sales.ContactsDirectoryName);
+
+            ContactsList zhang = contacts.GetModel("UserName='j26' and MobilePhone='13900002626'");
+            Assert.Equal("张三", zhang.ContactName);
+            Assert.Equal("ZS", zhang.ContactPinYin);
+            Assert.Equal("XSB", zhang.DepartmentPinYin);
+            Assert.Equal("JL", zhang.JobTitlePinYin);
+            Assert.Equal(sales.ContactsDirectoryID, zhang.ContactsDirectoryID);
+            ContactsList li = contacts.GetModel("UserName='j26' and MobilePhone='13900002627'");
+            Assert.Equal("LS", li.ContactPinYin);
+            Assert.Equal(top.ContactsDirectoryID, li.ContactsDirectoryID);
+        }
+    }
+}
