@@ -44,6 +44,8 @@ namespace TELSALIA.BillCommon.Tests
             WeiXinIntegration model = weixin.GetModelByCache();
             Assert.Equal("Hotel 27", model.CompanyName);
             Assert.Equal(1, model.IsMissCall);
+            weixin.Delete("CompanyID=2727", out s);
+            Assert.Same(model, weixin.GetModelByCache());
         }
     }
 }
