@@ -1074,7 +1074,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
             if (model != null && !string.IsNullOrEmpty(model.Area))
             {
                 #region 根据传入的地域查询出对应的收费方案ID
-                DataTable telAreaList = telephoneareaManager.GetDataTable(string.Format("AREA_NAME LIKE '%{0}%'", model.Area.Replace("市", "").Replace("'", "''")));
+                DataTable telAreaList = telephoneareaManager.GetDataTable(string.Format("AreaName LIKE '%{0}%'", model.Area.Replace("市", "").Replace("'", "''")));
                 string[] telAreaListID = DataTableToArray(telAreaList, 0);
                 DataTable chargeCList_Temp = chargecontainareaManager.GetDataTable(string.Format("TelephoneAreaID in ({0})", string.Join(",", telAreaListID)));
                 string[] chargeAreaListID = DataTableToArray(chargeCList_Temp, 0);
@@ -1091,7 +1091,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                 }
                 if (!string.IsNullOrEmpty(model.CallDirection))
                 {
-                    wherelist.Add(string.Format(" CallDirection='{0}'", model.CallDirection.Replace("'", "''")));
+                    wherelist.Add(string.Format(" CallDirection={0}", model.CallDirection == "去电" ? 1 : 0));
                 }
                 if (!string.IsNullOrEmpty(model.HeadCode))
                 {
@@ -1110,7 +1110,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                 string where = "";
                 if (wherelist.Count > 0)
                 {
-                    where = " WHERE " + string.Join(" AND ", wherelist.ToArray());
+                    where = string.Join(" AND ", wherelist.ToArray());
                 }
                 List<Chargescheme> ChargeSchemeList = chargeschemeManager.GetModelList(where);
                 return NewChargeSchemeList(ChargeSchemeList);
