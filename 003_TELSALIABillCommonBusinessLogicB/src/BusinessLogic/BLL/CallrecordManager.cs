@@ -93,6 +93,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                     else telephonestr = model.TelephoneTrafficType;
                     switch ((TELEPHONETRAFFICTYPE_CHINESE)Enum.Parse(typeof(TELEPHONETRAFFICTYPE_CHINESE), telephonestr))
                     {
+                        case TELEPHONETRAFFICTYPE_CHINESE.市话:
                         case TELEPHONETRAFFICTYPE_CHINESE.本地电话:
                             calldayrecord.LocalCount = 1;
                             calldayrecord.LocalDuration = duration;
@@ -358,6 +359,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                                 else telephonestr = list_calrecord.TelephoneTrafficType;
                                 switch ((TELEPHONETRAFFICTYPE_CHINESE)Enum.Parse(typeof(TELEPHONETRAFFICTYPE_CHINESE), telephonestr))
                                 {
+                                    case TELEPHONETRAFFICTYPE_CHINESE.市话:
                                     case TELEPHONETRAFFICTYPE_CHINESE.本地电话:
                                         calldayrecord.LocalCount += 1;
                                         calldayrecord.LocalDuration += duration;
