@@ -39,8 +39,8 @@ namespace TELSALIA.BillCommon.Tests
             Assert.Equal(90, Convert.ToInt32(local["HardDiskDelete"]));
 
             RemotelyStorageManager remote = new RemotelyStorageManager();
-            Assert.True(remote.add(new RemotelyStorage { ConnectionType = "FTP", ServerAddress = "10.0.24.1", StoragePath = "/j24", Port = 21, UserName = "u", PassWord = "p", SynMode = "1", UploadCycle = 2, UploadTime = new DateTime(2024, 1, 1, 3, 30, 0) }, out s) == 0, s);
-            DataRow row = remote.Select("ServerAddress='10.0.24.1'").Rows[0];
+            Assert.True(remote.add(new RemotelyStorage { ConnectionType = "FTP", ServerAddress = "127.0.24.1", StoragePath = "/j24", Port = 21, UserName = "u", PassWord = "p", SynMode = "1", UploadCycle = 2, UploadTime = new DateTime(2024, 1, 1, 3, 30, 0) }, out s) == 0, s);
+            DataRow row = remote.Select("ServerAddress='127.0.24.1'").Rows[0];
             Assert.Equal("/j24", row["StoragePath"]);
             Assert.Equal(new TimeSpan(3, 30, 0), row["UploadTime"]);
         }
@@ -56,8 +56,8 @@ namespace TELSALIA.BillCommon.Tests
             Assert.Equal(3306, ri.Port);
 
             IOutputintegrationService output = FactoryClass.CreateDataAccess("OutputintegrationService") as IOutputintegrationService;
-            Assert.True(output.Add(new Outputintegration { OutputPath = "/out/j24", RecordRemoteIP = "10.0.24.2", Port = 2424, State = 1 }, out s) == 0, s);
-            DataRow o = output.GetDataTable("RecordRemoteIP='10.0.24.2'").Rows[0];
+            Assert.True(output.Add(new Outputintegration { OutputPath = "/out/j24", RecordRemoteIP = "127.0.24.2", Port = 2424, State = 1 }, out s) == 0, s);
+            DataRow o = output.GetDataTable("RecordRemoteIP='127.0.24.2'").Rows[0];
             Assert.Equal(2424, Convert.ToInt32(o["Port"]));
             Assert.Equal(2424, output.GetModel(Convert.ToInt32(o["OutputIntegrationID"])).Port);
 
