@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
-using System.Text;
 using NAudio.Codecs;
 using NAudio.Wave;
 
@@ -15,48 +14,13 @@ namespace NAudio.MediaFoundation
 {
     public class MediaFoundationEncoder : IDisposable
     {
-        // The sample rates MP3 has, and the bit rates (kbit/s) each group of them allows.
-        private static readonly int[] Mpeg1Rates = { 32000, 44100, 48000 };
-        private static readonly int[] Mpeg2Rates = { 16000, 22050, 24000 };
-        private static readonly int[] Mpeg25Rates = { 8000, 11025, 12000 };
-        private static readonly int[] Mpeg1BitRates = { 32, 40, 48, 56, 64, 80, 96, 112, 128, 160, 192, 224, 256, 320 };
-        private static readonly int[] Mpeg2BitRates = { 8, 16, 24, 32, 40, 48, 56, 64, 80, 96, 112, 128, 144, 160 };
-        private static readonly int[] Mpeg25BitRates = { 8, 16, 24, 32, 40, 48, 56, 64 };
-
         private readonly MediaType mediaType;
-        private bool disposed;
 
-        /// <summary>The MP3 output type for inputFormat: the lowest MP3 sample rate not below the input's, the
-        /// input's channels (1 or 2), and the allowed bit rate closest to desiredBitRate (bits per second; so 0 gives
-        /// the lowest, 32 kbit/s at 44.1 kHz). Null when there is none: another subtype than MP3, more than two
-        /// channels, or an input rate above 48 kHz.</summary>
-        public static MediaType SelectMediaType(Guid audioSubtype, WaveFormat inputFormat, int desiredBitRate)
+        /// <summary>The MP3 output type for outputFormat at desiredBitRate (bits per second; 0 leaves it to lame);
+        /// null for another subtype than MP3.</summary>
+        public static MediaType SelectMediaType(Guid audioSubtype, WaveFormat outputFormat, int desiredBitRate)
         {
-            if (inputFormat == null) throw new ArgumentNullException(nameof(inputFormat));
-            if (audioSubtype != AudioSubtypes.MFAudioFormat_MP3) return null;
-            if (inputFormat.Channels < 1 || inputFormat.Channels > 2) return null;
-
-            int sampleRate = 0;
-            int[] bitRates = null;
-            foreach (var group in new[] { Tuple.Create(Mpeg25Rates, Mpeg25BitRates), Tuple.Create(Mpeg2Rates, Mpeg2BitRates), Tuple.Create(Mpeg1Rates, Mpeg1BitRates) })
-            {
-                foreach (int rate in group.Item1)
-                {
-                    if (sampleRate == 0 && rate >= inputFormat.SampleRate)
-                    {
-                        sampleRate = rate;
-                        bitRates = group.Item2;
-                    }
-                }
-            }
-            if (sampleRate == 0) return null;
-
-            int bitRate = bitRates[0] * 1000;
-            foreach (int kbps in bitRates)
-            {
-                if (Math.Abs(kbps * 1000L - desiredBitRate) < Math.Abs(bitRate - (long)desiredBitRate)) bitRate = kbps * 1000;
-            }
-            return new MediaType(audioSubtype, sampleRate, inputFormat.Channels, bitRate);
+            return audioSubtype == AudioSubtypes.MFAudioFormat_MP3 ? new MediaType(outputFormat.SampleRate, outputFormat.Channels, desiredBitRate) : null;
         }
 
         public MediaFoundationEncoder(MediaType mediaType)
@@ -64,16 +28,12 @@ namespace NAudio.MediaFoundation
             this.mediaType = mediaType ?? throw new ArgumentNullException(nameof(mediaType));
         }
 
-        /// <summary>Encodes the reader's WAV file to an MP3 file at outputFile (replaced if it exists) with `lame`,
-        /// waiting for it; throws if lame can't be started or fails. PCM and IEEE-float WAVs go to lame as they are;
-        /// A-law and mu-law WAVs are first decoded to a temporary 16-bit PCM WAV; other encodings (e.g. GSM 6.10)
+        /// <summary>Encodes the reader's WAV file to an MP3 file at outputFile with `lame`, waiting for it; throws if
+        /// lame can't be started or fails. PCM and float WAVs go to lame as they are; A-law and mu-law WAVs (as
+        /// OrkAudio can store them) are first decoded to a temporary 16-bit PCM WAV; other encodings (e.g. GSM 6.10)
         /// throw NotSupportedException. '\\' in a path is read as the directory separator.</summary>
         public void Encode(string outputFile, MediaFoundationReader reader)
         {
-            if (disposed) throw new ObjectDisposedException(nameof(MediaFoundationEncoder));
-            if (outputFile == null) throw new ArgumentNullException(nameof(outputFile));
-            if (reader == null) throw new ArgumentNullException(nameof(reader));
-
             string output = MediaFoundationReader.LocalPath(outputFile);
             WaveFileReader wave = reader.WaveReader;
             string input = reader.FileName;
@@ -106,7 +66,6 @@ namespace NAudio.MediaFoundation
 
         public void Dispose()
         {
-            disposed = true;
         }
 
         private static void DecodeLaw(WaveFileReader wave, string pcmFile)
@@ -130,16 +89,10 @@ namespace NAudio.MediaFoundation
         private void RunLame(string input, string output)
         {
             string args = "--quiet -m " + (mediaType.Channels == 1 ? "m" : "j")
-                + " -b " + (mediaType.BitRate / 1000).ToString(CultureInfo.InvariantCulture)
+                + (mediaType.BitRate > 0 ? " -b " + mediaType.BitRate / 1000 : "")
                 + " --resample " + (mediaType.SampleRate / 1000.0).ToString(CultureInfo.InvariantCulture)
                 + " " + Quote(input) + " " + Quote(output);
-            var startInfo = new ProcessStartInfo("lame", args)
-            {
-                UseShellExecute = false,
-                CreateNoWindow = true,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            };
+            var startInfo = new ProcessStartInfo("lame", args) { UseShellExecute = false, RedirectStandardError = true };
             Process process;
             try
             {
@@ -151,31 +104,18 @@ namespace NAudio.MediaFoundation
             }
             using (process)
             {
-                var stdout = process.StandardOutput.ReadToEndAsync();
                 string stderr = process.StandardError.ReadToEnd();
                 process.WaitForExit();
-                stdout.Wait();
                 if (process.ExitCode != 0 || !File.Exists(output))
                     throw new InvalidOperationException("lame failed (exit code " + process.ExitCode + ") encoding '" + input
-                        + "' to '" + output + "': " + (stderr + stdout.Result).Trim());
+                        + "' to '" + output + "': " + stderr.Trim());
             }
         }
 
-        // One argument for ProcessStartInfo.Arguments: Mono on Unix splits the command line like a POSIX shell (single
-        // quotes keep everything literally, backslashes included); Windows splits it by its C runtime's rules.
+        // One argument for ProcessStartInfo.Arguments: Mono on Unix splits the command line like a POSIX shell.
         private static string Quote(string arg)
         {
-            if (Path.DirectorySeparatorChar == '/')
-                return "'" + arg.Replace("'", "'\\''") + "'";
-            var quoted = new StringBuilder("\"");
-            int backslashes = 0;
-            foreach (char c in arg)
-            {
-                if (c == '\\') { backslashes++; continue; }
-                quoted.Append('\\', c == '"' ? backslashes * 2 + 1 : backslashes).Append(c);
-                backslashes = 0;
-            }
-            return quoted.Append('\\', backslashes * 2).Append('"').ToString();
+            return "'" + arg.Replace("'", "'\\''") + "'";
         }
     }
 }
