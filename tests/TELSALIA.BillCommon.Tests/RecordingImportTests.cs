@@ -11,7 +11,8 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J2: one run of RecordingService's import on orktape rows and a WAV as OrkAudio writes them.</summary>
+    /// <summary>J2: one run of RecordingService's import on orktape rows and a WAV as OrkAudio writes them;
+    /// an incoming call to an employee after an outgoing call from one.</summary>
     [Collection("db")]
     public class RecordingImportTests
     {
@@ -31,11 +32,11 @@ namespace TELSALIA.BillCommon.Tests
                 + "insert into d_mobilarea(HeadCode,Area,AreaName,ISP) values ('1397001','浙江','杭州','移动');"
                 + "insert into s_AppConfig(ItemKey,ItemValue) values ('LocalAreaNum','0571');"
                 + "insert into orktape(direction,duration,`timestamp`,expiryTimestamp,filename,localParty,remoteParty) values"
-                + " (0,65,'2026-12-09 09:00:00','2026-12-09 09:01:05','2026/12/09/in-97002.wav','13970011234','97002'),"
+                + " (1,30,'2026-12-09 10:00:00','2026-12-09 10:00:30','','97001','057187654321'),"
                 + " (0,10,'2026-12-09 09:10:00','2026-12-09 09:10:10','','13970011234','6999'),"
                 + " (3,10,'2026-12-09 09:20:00','2026-12-09 09:20:10','','97001','025111'),"
-                + " (1,30,'2026-12-09 10:00:00','2026-12-09 10:00:30','','97001','057187654321'),"
-                + " (1,90,'2026-12-09 11:00:00','2026-12-09 11:01:30','','97001','02587654321');");
+                + " (1,90,'2026-12-09 11:00:00','2026-12-09 11:01:30','','97001','02587654321'),"
+                + " (0,65,'2026-12-09 09:00:00','2026-12-09 09:01:05','2026/12/09/in-97002.wav','13970011234','97002');");
             string dir = Application.StartupPath.Replace("SIPRecordingService", "") + "OrkAudio/Audio/2026/12/09";
             Directory.CreateDirectory(dir);
             using (WaveFileWriter writer = new WaveFileWriter(Path.Combine(dir, "in-97002.wav"), new WaveFormat(8000, 16, 1)))
@@ -51,6 +52,7 @@ namespace TELSALIA.BillCommon.Tests
             DataTable calls = Query("select * from d_callrecord where EmployeeID in (97001,97002) order by CallDate");
             Assert.Equal(3, calls.Rows.Count);
             Assert.Equal("97002", calls.Rows[0]["ExtensionNum"]);
+            Assert.Equal("97002", calls.Rows[0]["EmployeeID"].ToString());
             Assert.Equal("0", calls.Rows[0]["CallDirection"].ToString());
             Assert.Equal("录音部", calls.Rows[0]["DepartmentName"]);
             Assert.Equal("杭州", calls.Rows[0]["AreaName"]);

@@ -94,6 +94,7 @@ namespace SIPRecordingService
                 foreach (var item in orkTapes)
                 {
                     var callRecord = new CallRecord();
+                    localextension = "";
                     if (item.Direction == (int)DirectionEnum.呼出)
                     {
                         callRecord.ExtensionNum = item.LocalParty;
@@ -185,7 +186,7 @@ namespace SIPRecordingService
                                     log.UploadState = 0;
                                     RecordlogManager recordlogManager = new RecordlogManager();
                                     int rowrecord = recordlogManager.Add(log, out errorInfo);
-                                    if (rowrecord != 0)
+                                    if (rowrecord == 0)
                                     {
                                         LogWriter.Log.Error("添加录音记录出错：" + errorInfo);
                                     }
