@@ -104,6 +104,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                             calldayrecord.InternalDuration = duration;
                             calldayrecord.InternalCharge = charge;
                             break;
+                        case TELEPHONETRAFFICTYPE_CHINESE.港澳台长途:
                         case TELEPHONETRAFFICTYPE_CHINESE.国内长途移动:
                             calldayrecord.HMTCount = 1;
                             calldayrecord.HMTDuration = duration;
@@ -114,26 +115,31 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                             calldayrecord.InternationalDuration = duration;
                             calldayrecord.InternationalCharge = charge;
                             break;
+                        case TELEPHONETRAFFICTYPE_CHINESE.IP长途:
                         case TELEPHONETRAFFICTYPE_CHINESE.IP电话:
                             calldayrecord.IPCount = 1;
                             calldayrecord.IPDuration = duration;
                             calldayrecord.IPCharge = charge;
                             break;
+                        case TELEPHONETRAFFICTYPE_CHINESE.本地声讯台:
                         case TELEPHONETRAFFICTYPE_CHINESE.本地语音通讯:
                             calldayrecord.LocalVoiceCount = 1;
                             calldayrecord.LocalVoiceDuration = duration;
                             calldayrecord.LocalVoiceCharge = charge;
                             break;
+                        case TELEPHONETRAFFICTYPE_CHINESE.本地拨号上网:
                         case TELEPHONETRAFFICTYPE_CHINESE.本地互联网通讯:
                             calldayrecord.LocalInternetCount = 1;
                             calldayrecord.LocalInternetDuration = duration;
                             calldayrecord.LocalInternetCharge = charge;
                             break;
+                        case TELEPHONETRAFFICTYPE_CHINESE.本地400:
                         case TELEPHONETRAFFICTYPE_CHINESE.本地400800:
                             calldayrecord.Count400800 = 1;
                             calldayrecord.Duration400800 = duration;
                             calldayrecord.Charge400800 = charge;
                             break;
+                        case TELEPHONETRAFFICTYPE_CHINESE.其它:
                         case TELEPHONETRAFFICTYPE_CHINESE.其他:
                             calldayrecord.OtherCount = 1;
                             calldayrecord.OtherDuration = duration;
@@ -370,6 +376,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                                         calldayrecord.InternalDuration += duration;
                                         calldayrecord.InternalCharge += charge;
                                         break;
+                                    case TELEPHONETRAFFICTYPE_CHINESE.港澳台长途:
                                     case TELEPHONETRAFFICTYPE_CHINESE.国内长途移动:
                                         calldayrecord.HMTCount += 1;
                                         calldayrecord.HMTDuration += duration;
@@ -380,26 +387,31 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                                         calldayrecord.InternationalDuration += duration;
                                         calldayrecord.InternationalCharge += charge;
                                         break;
+                                    case TELEPHONETRAFFICTYPE_CHINESE.IP长途:
                                     case TELEPHONETRAFFICTYPE_CHINESE.IP电话:
                                         calldayrecord.IPCount += 1;
                                         calldayrecord.IPDuration += duration;
                                         calldayrecord.IPCharge += charge;
                                         break;
+                                    case TELEPHONETRAFFICTYPE_CHINESE.本地声讯台:
                                     case TELEPHONETRAFFICTYPE_CHINESE.本地语音通讯:
                                         calldayrecord.LocalVoiceCount += 1;
                                         calldayrecord.LocalVoiceDuration += duration;
                                         calldayrecord.LocalVoiceCharge += charge;
                                         break;
+                                    case TELEPHONETRAFFICTYPE_CHINESE.本地拨号上网:
                                     case TELEPHONETRAFFICTYPE_CHINESE.本地互联网通讯:
                                         calldayrecord.LocalInternetCount += 1;
                                         calldayrecord.LocalInternetDuration += duration;
                                         calldayrecord.LocalInternetCharge += charge;
                                         break;
+                                    case TELEPHONETRAFFICTYPE_CHINESE.本地400:
                                     case TELEPHONETRAFFICTYPE_CHINESE.本地400800:
                                         calldayrecord.Count400800 += 1;
                                         calldayrecord.Duration400800 += duration;
                                         calldayrecord.Charge400800 += charge;
                                         break;
+                                    case TELEPHONETRAFFICTYPE_CHINESE.其它:
                                     case TELEPHONETRAFFICTYPE_CHINESE.其他:
                                         calldayrecord.OtherCount += 1;
                                         calldayrecord.OtherDuration += duration;
