@@ -26,6 +26,8 @@ namespace TELSALIA.BillCommon.Tests
             Assert.Equal(new object[] { at, 1, "all", 1, "admin" }, new object[] { note.BackupDate, note.BackupType, note.BackupContent, note.BackupResult, note.BackupUser });
             DataRow shown = notes.GetDataTable("FileName='j22.sql'").Rows[0];
             Assert.Equal(new object[] { "手动", "成功" }, new object[] { shown["BackupType"], shown["BackupResult"] });
+            Backupnote listed = Assert.Single(notes.GetModelList("FileName='j22.sql'"));
+            Assert.Equal(new object[] { note.BackupNoteID, 1, 1 }, new object[] { listed.BackupNoteID, listed.BackupType, listed.BackupResult });
         }
     }
 }

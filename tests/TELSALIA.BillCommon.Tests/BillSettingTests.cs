@@ -46,6 +46,7 @@ namespace TELSALIA.BillCommon.Tests
             BillFilter filter = new BillFilterManager().GetModelList("ExtensionNum='8017'")[0];
             Assert.Equal("95017", filter.CallNumber);
             Assert.Equal("T17", filter.TrunkNum);
+            Assert.True(filter.BillFilterID > 0);
 
             NumberfilterManager numbers = new NumberfilterManager();
             Assert.Equal(0, numbers.Add(new Numberfilter { HeadNum = "17951", NumLength = 16, DelLength = 5 }, out msg));

@@ -75,14 +75,17 @@ namespace TELSALIA.BillCommon.Tests
                 Call("2024-05-01", "08:00:00", "去电", "普通", "市话", "00:01:00", 0.1m, "宁波"),
                 Call("2024-05-01", "08:20:00", "去电", "普通", "市话", "00:02:00", 0.2m, "宁波"),
                 Call("2024-05-01", "08:40:00", "去电", "普通", "IP长途", "00:00:30", 0.3m, "北京") };
-            foreach (CallRecord c in calls) { c.ExtensionNum = "1011"; c.EmployeeID = 11; }
+            foreach (CallRecord c in calls) { c.ExtensionNum = "1011"; c.EmployeeID = 11; c.Password = "1111"; }
             string err;
             new CallrecordManager().Add_Count_Repeat(calls, new List<string> { "2024-05-01" }, out err);
 
-            DataTable day = ((ICalldayrecordService)FactoryClass.CreateDataAccess("CalldayrecordService")).GetDataTable("ExtensionNum='1011'");
+            ICalldayrecordService dayService = (ICalldayrecordService)FactoryClass.CreateDataAccess("CalldayrecordService");
+            DataTable day = dayService.GetDataTable("ExtensionNum='1011'");
             Assert.Equal(1, day.Rows.Count);
             DataRow row = day.Rows[0];
             Assert.Equal(2, Convert.ToInt32(row["LocalCount"]));
+            Assert.Equal("1111", dayService.GetModel("ExtensionNum='1011'").CarryPassword);
+            Assert.Equal("1111", dayService.GetModel(Convert.ToInt32(row["CallDayRecordID"])).CarryPassword);
             Assert.Equal(1, Convert.ToInt32(row["IPCount"]));
             Assert.Equal(30, Convert.ToInt32(row["IPDuration"]));
             Assert.Equal(210, Convert.ToInt32(row["TotalDuration"]));
@@ -90,6 +93,7 @@ namespace TELSALIA.BillCommon.Tests
             Areadayrecord area = Assert.Single(new AreadayrecordManager().GetModelList("AreaName='宁波'"));
             Assert.Equal(2, area.CallCount);
             Assert.Equal(0.3m, area.CallCharge);
+            Assert.Equal("去电", new AreadayrecordManager().GetModel(area.AreaDayRecordID).CallDirection);
             Assert.Equal(3, Sum(new CallInOutRecordManager().GetDataTable("EmployeeID=11"), "CallOutCount", ""));
         }
 

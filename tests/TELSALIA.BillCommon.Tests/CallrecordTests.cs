@@ -23,7 +23,9 @@ namespace TELSALIA.BillCommon.Tests
             CallrecordManager mgr = new CallrecordManager();
             string err;
             List<Department> depts = new List<Department> { new Department { DepartmentID = 9, DepartmentName = "J9部" } };
-            int first = mgr.Add(Call("01088886666", "去电", "国内长途", "00:02:05", 1.5m, new DateTime(2024, 3, 1, 9, 0, 0)), depts, out err);
+            CallRecord call = Call("01088886666", "去电", "国内长途", "00:02:05", 1.5m, new DateTime(2024, 3, 1, 9, 0, 0));
+            call.Password = "1234";
+            int first = mgr.Add(call, depts, out err);
             Assert.True(first > 0, err);
             Assert.True(mgr.Add(Call("13900001111", "来电", "市话", "00:10:00", 0m, new DateTime(2024, 3, 2, 10, 0, 0)), depts, out err) > first);
 
@@ -32,6 +34,7 @@ namespace TELSALIA.BillCommon.Tests
             Assert.Equal("国内长途", back.TelephoneTrafficType);
             Assert.Equal("J9部", back.DepartmentName);
             Assert.Equal(1.5m, back.Charge);
+            Assert.Equal("1234", back.Password);
             string where = "ExtensionNum='9901'";
             Assert.Equal(2, mgr.GetModelList(where).Count);
             Assert.Equal(2, mgr.SelectCount(where));
@@ -42,9 +45,10 @@ namespace TELSALIA.BillCommon.Tests
 
             back.Charge = 2.25m;
             back.ExamineContent = "已审";
+            back.CallType = "未接";
             Assert.Equal(0, mgr.Update(back, out err));
-            Assert.Equal("已审", mgr.GetModel(first).ExamineContent);
-            Assert.Equal(2.25m, mgr.GetModel(first).Charge);
+            CallRecord updated = mgr.GetModel(first);
+            Assert.Equal(new object[] { "已审", 2.25m, "1234", "未知" }, new object[] { updated.ExamineContent, updated.Charge, updated.Password, updated.CallType });
             Assert.Equal(0, mgr.Delete("CallRecordID=" + first, out err));
             Assert.False(mgr.Exists(first));
             Assert.Equal(0, mgr.TruncateTableData("truncate table d_callrecord", out err));

@@ -50,7 +50,7 @@ namespace TELSALIA.BillCommon.Tests
         public void UsingPbxReadsBackWithTrunk()
         {
             string msg;
-            int id = new UsingpbxManager().Add(new Usingpbx { Brand = "Use16", Mode = "Z", CommunName = "Serial", CommunDll = "c.dll", CommunParam = "COM2",
+            int id = new UsingpbxManager().AddUsingPbx(new Usingpbx { Brand = "Use16", Mode = "Z", CommunName = "Serial", CommunDll = "c.dll", CommunParam = "COM2",
                 PbxDll = "p.dll", PbxParam = "pp", PbxState = true, PBXNAME = "Front16" }, out msg);
             Assert.True(id > 0, msg);
             Usingpbx pbx = new UsingpbxManager().GetModel(id);
@@ -61,7 +61,9 @@ namespace TELSALIA.BillCommon.Tests
             Assert.Equal(0, trunks.Add(new Trunk { OperatorID = 16, UsingPbxID = id, TrunkPort = "P16", TrunkNum = "T16", CallOutNum = "88001616", FixedCallRate = "0.1" }, out msg));
             Trunk trunk = trunks.GetModelList("TrunkNum='T16'")[0];
             Assert.Equal(id, trunk.UsingPbxID);
-            Assert.Equal("88001616", trunks.GetModel(trunk.TrunkID).CallOutNum);
+            Assert.Equal("0.1", trunk.FixedCallRate);
+            Trunk back = trunks.GetModel(trunk.TrunkID);
+            Assert.Equal(new object[] { "88001616", id, "0.1" }, new object[] { back.CallOutNum, back.UsingPbxID, back.FixedCallRate });
         }
     }
 }

@@ -19,7 +19,7 @@ namespace TELSALIA.BillCommon.Tests
             RecordlogManager logs = new RecordlogManager();
             int id = logs.Add(new Recordlog { CallRecordID = 2401, SavePath = "/rec/24", FileName = "j24.mp3", RecordText = "hi" }, out s);
             Assert.True(id > 0, s);
-            Assert.Equal("j24.mp3", logs.GetModel(id).FileName);
+            Assert.Equal(new[] { "j24.mp3", "hi" }, new[] { logs.GetModel(id).FileName, logs.GetModel(id).RecordText });
             Assert.Equal("hi", logs.GetModelList("CallRecordID=2401")[0].RecordText);
 
             RecordCDRManager cdrs = new RecordCDRManager();
@@ -67,6 +67,9 @@ namespace TELSALIA.BillCommon.Tests
             Voicemail vm = mail.GetModelList("ExtensionNum='2425'")[0];
             Assert.Equal(when, vm.VoiceDate);
             Assert.Equal("/vm/2425.wav", vm.ReservedFile);
+            vm.ReservedFile = "/vm/2425b.wav";
+            Assert.True(mail.Update(vm, out s) == 0, s);
+            Assert.Equal("/vm/2425b.wav", mail.GetModelList("ExtensionNum='2425'")[0].ReservedFile);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace TELSALIA.BillCommon.Tests
             Assert.Equal(0, manager.Update(row, out msg));
             Assert.Equal(0, manager.UpdateContent("checked", row.MsgID));
             HangUpSmsSendRecord got = manager.GetModel(row.MsgID);
-            Assert.Equal(new object[] { "2024-02-21", "10:15:00", "Goodbye", 1, "checked" }, new object[] { got.SendDate, got.SendTime, got.MsgContent, got.SendResult, got.ExamineContent });
+            Assert.Equal(new object[] { "2024-02-21", "10:15:00", "Goodbye", 1, "checked", "1" }, new object[] { got.SendDate, got.SendTime, got.MsgContent, got.SendResult, got.ExamineContent, got.CallDirection });
             Assert.Equal(0, manager.Delete("MsgID=" + row.MsgID, out msg));
             Assert.False(manager.Exists(row.MsgID));
         }

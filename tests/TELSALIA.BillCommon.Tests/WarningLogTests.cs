@@ -56,10 +56,10 @@ namespace TELSALIA.BillCommon.Tests
         {
             IntegrationwarninglogManager manager = new IntegrationwarninglogManager();
             string msg;
-            Assert.Equal(0, manager.Add(new Integrationwarninglog { Receiver = "J20i", StopTime = Sent, OutputType = 2, RecordRemoteIP = "127.0.0.20", Port = "21" }, out msg));
+            Assert.Equal(0, manager.Add(new Integrationwarninglog { Receiver = "J20i", StopTime = Sent, SendTime = Sent, OutputType = 2, RecordRemoteIP = "127.0.0.20", Port = "21" }, out msg));
             Integrationwarninglog row = manager.GetModelList("Receiver='J20i'")[0];
             Integrationwarninglog got = manager.GetModel(row.IntegrationWarningLogID);
-            Assert.Equal(new object[] { Sent, 2, "127.0.0.20", "21", null }, new object[] { got.StopTime, got.OutputType, got.RecordRemoteIP, got.Port, got.SendTime });
+            Assert.Equal(new object[] { Sent, 2, "127.0.0.20", "21", (DateTime?)Sent }, new object[] { got.StopTime, got.OutputType, got.RecordRemoteIP, got.Port, got.SendTime });
         }
     }
 }

@@ -117,12 +117,12 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                     model.FileName = dt.Rows[n]["FileName"].ToString();
                     if (dt.Rows[n]["BackupType"].ToString() != "")
                     {
-                        model.BackupType = int.Parse(dt.Rows[n]["BackupType"].ToString());
+                        model.BackupType = dt.Rows[n]["BackupType"].ToString() == "自动" ? 0 : 1;
                     }
                     model.BackupContent = dt.Rows[n]["BackupContent"].ToString();
                     if (dt.Rows[n]["BackupResult"].ToString() != "")
                     {
-                        model.BackupResult = int.Parse(dt.Rows[n]["BackupResult"].ToString());
+                        model.BackupResult = dt.Rows[n]["BackupResult"].ToString() == "失败" ? 0 : 1;
                     }
                     model.BackupUser = dt.Rows[n]["BackupUser"].ToString();
 

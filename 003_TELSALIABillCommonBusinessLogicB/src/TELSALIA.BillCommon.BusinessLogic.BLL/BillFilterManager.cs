@@ -88,6 +88,10 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                     for (int n = 0; n < rowsCount; n++)
                     {
                         model = new BillFilter();
+                        if (dt.Rows[n]["BillFilterID"].ToString() != "")
+                        {
+                            model.BillFilterID = int.Parse(dt.Rows[n]["BillFilterID"].ToString());
+                        }
                         if (dt.Rows[n]["CallDirection"].ToString() != "")
                         {
                             model.CallDirection = dt.Rows[n]["CallDirection"].ToString();

@@ -83,6 +83,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             strSql.Append(" EmployeeName = ?EmployeeName , ");
             strSql.Append(" CheckInDate = ?CheckInDate , ");
             strSql.Append(" RoomState = ?RoomState , ");
+            strSql.Append(" ReservedFile = ?ReservedFile , ");
             strSql.Append(" ListenStatus = ?ListenStatus  ");
             strSql.Append(" where VoicemailID=?VoicemailID ");
 			MySqlParameter[] parameters = {
@@ -94,7 +95,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 					new MySqlParameter("?EmployeeName", MySqlDbType.VarChar,50),
 					new MySqlParameter("?CheckInDate", MySqlDbType.DateTime),
 					new MySqlParameter("?RoomState", MySqlDbType.VarChar,50),
-					new MySqlParameter("?ListenStatus", MySqlDbType.VarChar,50)};
+					new MySqlParameter("?ListenStatus", MySqlDbType.VarChar,50),
+					new MySqlParameter("?ReservedFile", MySqlDbType.VarChar,500)};
 			parameters[0].Value = model.VoicemailID;
 			parameters[1].Value = model.VoiceDate;
 			parameters[2].Value = model.VoiceDuration;
@@ -104,6 +106,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			parameters[6].Value = model.CheckInDate;
 			parameters[7].Value = model.RoomState;
 			parameters[8].Value = model.ListenStatus;
+			parameters[9].Value = model.ReservedFile;
 
             int Result = Database.MySqlExecuter.ExecuteSQL(CnString, strSql.ToString(), parameters);
             if (Result != 0)

@@ -285,7 +285,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public Trunk GetModel(int TrunkID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select TrunkID, OperatorID, TrunkPort, TrunkNum, CallOutNum  ");
+            strSql.Append("select TrunkID, OperatorID, TrunkPort, TrunkNum, CallOutNum, UsingPbxID, FixedCallRate  ");
             strSql.Append("  from d_trunk ");
             strSql.Append(" where TrunkID=?TrunkID");
             MySqlParameter[] parameters = {
@@ -314,6 +314,14 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
                 if (dataReader["CallOutNum"] != null && dataReader["CallOutNum"].ToString() != "")
                 {
                     model.CallOutNum = dataReader["CallOutNum"].ToString();
+                }
+                if (dataReader["UsingPbxID"] != null && dataReader["UsingPbxID"].ToString() != "")
+                {
+                    model.UsingPbxID = int.Parse(dataReader["UsingPbxID"].ToString());
+                }
+                if (dataReader["FixedCallRate"] != null && dataReader["FixedCallRate"].ToString() != "")
+                {
+                    model.FixedCallRate = dataReader["FixedCallRate"].ToString();
                 }
 
                 return model;

@@ -96,9 +96,9 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             strReturn = string.Empty;
             StringBuilder strSql = new StringBuilder();
             strSql.Append("insert into d_usingpbx(");
-            strSql.Append("Brand,Mode,CommunName,CommunDll,CommunParam,PbxDll,PbxParam,PbxState");
+            strSql.Append("Brand,Mode,CommunName,CommunDll,CommunParam,PbxDll,PbxParam,PbxState,PBXNAME");
             strSql.Append(") values (");
-            strSql.Append("?Brand,?Mode,?CommunName,?CommunDll,?CommunParam,?PbxDll,?PbxParam,?PbxState");
+            strSql.Append("?Brand,?Mode,?CommunName,?CommunDll,?CommunParam,?PbxDll,?PbxParam,?PbxState,?PBXNAME");
             strSql.Append(") ;select @@IDENTITY");
             MySqlParameter[] parameters = {
 					new MySqlParameter("?Brand", MySqlDbType.VarChar,50),
@@ -108,7 +108,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 					new MySqlParameter("?CommunParam", MySqlDbType.Text),
 					new MySqlParameter("?PbxDll", MySqlDbType.Text),
 					new MySqlParameter("?PbxParam", MySqlDbType.Text),
-					new MySqlParameter("?PbxState", MySqlDbType.Int32,11)};
+					new MySqlParameter("?PbxState", MySqlDbType.Int32,11),
+					new MySqlParameter("?PBXNAME", MySqlDbType.VarChar,50)};
             parameters[0].Value = model.Brand;
             parameters[1].Value = model.Mode;
             parameters[2].Value = model.CommunName;
@@ -117,6 +118,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[5].Value = model.PbxDll;
             parameters[6].Value = model.PbxParam;
             parameters[7].Value = model.PbxState ? 1 : 0;
+            parameters[8].Value = model.PBXNAME;
 
             object obj = MySqlExecuter.ExecuteScalar(CnString, strSql.ToString(), parameters);
             if (obj != null && obj.ToString().Trim().Length > 0)

@@ -254,7 +254,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public DataTable GetDataTable(string condition)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select '' as RowNum,BackupDate,BackupPath,FileName, case ");
+            strSql.Append("select '' as RowNum,BackupNoteID,BackupDate,BackupPath,FileName, case ");
             strSql.Append(" WHEN ");
             strSql.Append(" BackupType=0 ");
             strSql.Append(" THEN ");

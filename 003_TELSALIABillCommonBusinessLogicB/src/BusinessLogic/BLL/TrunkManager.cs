@@ -127,6 +127,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                     model.TrunkPort = dt.Rows[n]["TrunkPort"].ToString();
                     model.TrunkNum = dt.Rows[n]["TrunkNum"].ToString();
                     model.CallOutNum = dt.Rows[n]["CallOutNum"].ToString();
+                    model.FixedCallRate = dt.Rows[n]["FixedCallRate"].ToString();
                     if (dt.Rows[n]["UsingPbxID"].ToString() != "")
                     {
                         model.UsingPbxID = int.Parse(dt.Rows[n]["UsingPbxID"].ToString());

@@ -261,6 +261,10 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             {
                 parameters[5].Value = 2;
             }
+            else
+            {
+                parameters[5].Value = 3;
+            }
             parameters[6].Value = CommValidate.ConvertEmptyOrNull(model.Area);
             parameters[7].Value = CommValidate.ConvertEmptyOrNull(model.AreaName);
             parameters[8].Value = CommMethod.GetTelephoneTrafficType_int(model.TelephoneTrafficType);
@@ -419,7 +423,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public CallRecord GetModel(int CallRecordID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select CallRecordID, CallDuration, TrunkNum, CallDirection, CallNumber, CallType, Area, AreaName, TelephoneTrafficType, Charge, ExamineUser, DepartmentID, ExamineContent, EmployeeID, ExtensionNum, EmployeeName, DepartmentName, CallDate, StartTime, EndTime ,RecordID ,UploadState,SubfieldID,SubfieldName,PBXBrand,PBXModel ");
+            strSql.Append("select CallRecordID, CallDuration, TrunkNum, CallDirection, CallNumber, CallType, Area, AreaName, TelephoneTrafficType, Charge, ExamineUser, DepartmentID, ExamineContent, EmployeeID, ExtensionNum, EmployeeName, DepartmentName, CallDate, StartTime, EndTime ,RecordID ,UploadState,SubfieldID,SubfieldName,PBXBrand,PBXModel,CarryPassword ");
             strSql.Append("  from d_CallRecord ");
             strSql.Append(" where CallRecordID=?CallRecordID");
             MySqlParameter[] parameters = {
@@ -559,6 +563,10 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
                 if (Reader["PBXModel"] != null && Reader["PBXModel"].ToString() != "")
                 {
                     model.PBXModel = Reader["PBXModel"].ToString();
+                }
+                if (Reader["CarryPassword"] != null && Reader["CarryPassword"].ToString() != "")
+                {
+                    model.Password = Reader["CarryPassword"].ToString();
                 }
                 return model;
             }

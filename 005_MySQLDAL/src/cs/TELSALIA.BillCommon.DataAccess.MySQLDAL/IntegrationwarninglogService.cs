@@ -220,7 +220,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public Integrationwarninglog GetModel(int IntegrationWarningLogID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select IntegrationWarningLogID, Receiver, StopTime, LastDuration, OutputType, RecordRemoteIP, Port, ExamineUser, ExamineContent,ReceiveEmail ,IsSend,UploadState,SubfieldID,SubfieldName,PBXBrand,PBXModel ");
+            strSql.Append("select IntegrationWarningLogID, Receiver, StopTime, LastDuration, OutputType, RecordRemoteIP, Port, ExamineUser, ExamineContent,ReceiveEmail ,IsSend,SendTime,UploadState,SubfieldID,SubfieldName,PBXBrand,PBXModel ");
             strSql.Append("  from d_integrationwarninglog ");
             strSql.Append(" where IntegrationWarningLogID=?IntegrationWarningLogID");
             MySql.Data.MySqlClient.MySqlParameter[] parameters = {
@@ -275,6 +275,10 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
                 if (dataReader["IsSend"] != null && dataReader["IsSend"].ToString() != "")
                 {
                     model.IsSend = int.Parse(dataReader["IsSend"].ToString());
+                }
+                if (dataReader["SendTime"] != null && dataReader["SendTime"].ToString() != "")
+                {
+                    model.SendTime = DateTime.Parse(dataReader["SendTime"].ToString());
                 }
                 if (dataReader["UploadState"] != null && dataReader["UploadState"].ToString() != "")
                 {

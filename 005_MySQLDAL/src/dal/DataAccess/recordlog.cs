@@ -210,7 +210,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 		{
 			
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select RecordLogID, CallRecordID, SavePath, FileName  ");
+			strSql.Append("select RecordLogID, CallRecordID, SavePath, FileName, RecordText  ");
 			strSql.Append("  from d_recordlog ");
 			strSql.Append(" where RecordLogID=@RecordLogID");
 			MySqlParameter[] parameters = {
@@ -237,6 +237,10 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 					if (dr["FileName"] != null && dr["FileName"].ToString() != "")
 					{
 						model.FileName=dr["FileName"].ToString();
+					}
+					if (dr["RecordText"] != null && dr["RecordText"].ToString() != "")
+					{
+						model.RecordText=dr["RecordText"].ToString();
 					}
                     
                     

@@ -567,7 +567,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public Calldayrecord GetModel(int CallDayRecordID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select CallDayRecordID, InternationalCount, IPCount, LocalVoiceCount, LocalInternetCount, OtherCount, InsideCount, TotalCount, LocalDuration, InternalDuration, HMTDuration, DepartmentID, InternationalDuration, IPDuration, LocalVoiceDuration, LocalInternetDuration, OtherDuration, InsideDuration, TotalDuration, LocalCharge, InternalCharge, HMTCharge, EmployeeID, InternationalCharge, IPCharge, LocalVoiceCharge, LocalInternetCharge, OtherCharge, InsideCharge, TotalCharge, RecordDate, RecordYear, RecordMonth, ExtensionNum, One, Two, Three, Four, Five, Six, Seven, Eight, Nine, Ten, EmployeeName, Eleven, Twelve, Thirteen, Fourteen, Fifteen, Sixteen, Seventeen, Eighteen, Nineteen, Twenty, DepartmentName, TwentyOne, TwentyTwo, TwentyThree, TwentyFour, LocalCount, InternalCount, HMTCount ,Duration400800,Charge400800,Count400800,UploadState,SubfieldID,SubfieldName,PBXBrand,PBXModel ");
+            strSql.Append("select CallDayRecordID, InternationalCount, IPCount, LocalVoiceCount, LocalInternetCount, OtherCount, InsideCount, TotalCount, LocalDuration, InternalDuration, HMTDuration, DepartmentID, InternationalDuration, IPDuration, LocalVoiceDuration, LocalInternetDuration, OtherDuration, InsideDuration, TotalDuration, LocalCharge, InternalCharge, HMTCharge, EmployeeID, InternationalCharge, IPCharge, LocalVoiceCharge, LocalInternetCharge, OtherCharge, InsideCharge, TotalCharge, RecordDate, RecordYear, RecordMonth, ExtensionNum, One, Two, Three, Four, Five, Six, Seven, Eight, Nine, Ten, EmployeeName, Eleven, Twelve, Thirteen, Fourteen, Fifteen, Sixteen, Seventeen, Eighteen, Nineteen, Twenty, DepartmentName, TwentyOne, TwentyTwo, TwentyThree, TwentyFour, LocalCount, InternalCount, HMTCount ,Duration400800,Charge400800,Count400800,UploadState,SubfieldID,SubfieldName,PBXBrand,PBXModel,CarryPassword ");
             strSql.Append("  from m_calldayrecord ");
             strSql.Append(" where CallDayRecordID=?CallDayRecordID");
             MySqlParameter[] parameters = {
@@ -863,6 +863,10 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
                 {
                     model.PBXModel = dataReader["PBXModel"].ToString();
                 }
+                if (dataReader["CarryPassword"] != null && dataReader["CarryPassword"].ToString() != "")
+                {
+                    model.CarryPassword = dataReader["CarryPassword"].ToString();
+                }
                 return model;
             }
             else
@@ -877,7 +881,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public Calldayrecord GetModel(string strWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select CallDayRecordID, InternationalCount, IPCount, LocalVoiceCount, LocalInternetCount, OtherCount, InsideCount, TotalCount, LocalDuration, InternalDuration, HMTDuration, DepartmentID, InternationalDuration, IPDuration, LocalVoiceDuration, LocalInternetDuration, OtherDuration, InsideDuration, TotalDuration, LocalCharge, InternalCharge, HMTCharge, EmployeeID, InternationalCharge, IPCharge, LocalVoiceCharge, LocalInternetCharge, OtherCharge, InsideCharge, TotalCharge, RecordDate, RecordYear, RecordMonth, ExtensionNum, One, Two, Three, Four, Five, Six, Seven, Eight, Nine, Ten, EmployeeName, Eleven, Twelve, Thirteen, Fourteen, Fifteen, Sixteen, Seventeen, Eighteen, Nineteen, Twenty, DepartmentName, TwentyOne, TwentyTwo, TwentyThree, TwentyFour, LocalCount, InternalCount, HMTCount ,Duration400800,Charge400800,Count400800,UploadState,SubfieldID,SubfieldName,PBXBrand,PBXModel ");
+            strSql.Append("select CallDayRecordID, InternationalCount, IPCount, LocalVoiceCount, LocalInternetCount, OtherCount, InsideCount, TotalCount, LocalDuration, InternalDuration, HMTDuration, DepartmentID, InternationalDuration, IPDuration, LocalVoiceDuration, LocalInternetDuration, OtherDuration, InsideDuration, TotalDuration, LocalCharge, InternalCharge, HMTCharge, EmployeeID, InternationalCharge, IPCharge, LocalVoiceCharge, LocalInternetCharge, OtherCharge, InsideCharge, TotalCharge, RecordDate, RecordYear, RecordMonth, ExtensionNum, One, Two, Three, Four, Five, Six, Seven, Eight, Nine, Ten, EmployeeName, Eleven, Twelve, Thirteen, Fourteen, Fifteen, Sixteen, Seventeen, Eighteen, Nineteen, Twenty, DepartmentName, TwentyOne, TwentyTwo, TwentyThree, TwentyFour, LocalCount, InternalCount, HMTCount ,Duration400800,Charge400800,Count400800,UploadState,SubfieldID,SubfieldName,PBXBrand,PBXModel,CarryPassword ");
             strSql.Append("  from m_calldayrecord ");
             if (strWhere.Trim().Length > 0)
             {
@@ -1172,6 +1176,10 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
                 if (dataReader["PBXModel"] != null && dataReader["PBXModel"].ToString() != "")
                 {
                     model.PBXModel = dataReader["PBXModel"].ToString();
+                }
+                if (dataReader["CarryPassword"] != null && dataReader["CarryPassword"].ToString() != "")
+                {
+                    model.CarryPassword = dataReader["CarryPassword"].ToString();
                 }
                 return model;
             }

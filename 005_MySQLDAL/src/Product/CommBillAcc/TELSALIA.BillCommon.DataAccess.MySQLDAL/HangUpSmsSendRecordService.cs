@@ -211,7 +211,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         public HangUpSmsSendRecord GetModel(int MsgID)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select MsgID, ExamineContent, ExamineUser, SendDate, SendTime, ReceiveNumber, MsgContent, MsgWordsCount, MsgCount, SendResult  ");
+			strSql.Append("select MsgID, ExamineContent, ExamineUser, SendDate, SendTime, ReceiveNumber, MsgContent, MsgWordsCount, MsgCount, SendResult, CallDirection  ");
 			strSql.Append("  from m_HangUpSmsSendRecord ");
 			strSql.Append(" where MsgID=@MsgID");
 			MySqlParameter[] parameters = {
@@ -262,6 +262,10 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 				if (dataReader["SendResult"] != null && dataReader["SendResult"].ToString() != "")
 				{
 					model.SendResult=int.Parse(dataReader["SendResult"].ToString());
+				}
+				if (dataReader["CallDirection"] != null && dataReader["CallDirection"].ToString() != "")
+				{
+					model.CallDirection=dataReader["CallDirection"].ToString();
 				}
 				return model;
 			}

@@ -236,7 +236,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 		public Areadayrecord GetModel(int AreaDayRecordID)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select AreaDayRecordID,Area, AreaName, CallCount, CallDuration, CallCharge, RecordDate,UploadState,SubfieldID,SubfieldName,PBXBrand,PBXModel,CallDurationFormat  ");
+			strSql.Append("select AreaDayRecordID,Area, AreaName, CallCount, CallDuration, CallCharge, RecordDate,UploadState,SubfieldID,SubfieldName,PBXBrand,PBXModel,CallDurationFormat,CallDirection  ");
 			strSql.Append("  from m_areadayrecord ");
 			strSql.Append(" where AreaDayRecordID=?AreaDayRecordID");
 			MySqlParameter[] parameters = {
@@ -298,6 +298,10 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 				if (dr["CallDurationFormat"] != null && dr["CallDurationFormat"].ToString() != "")
 				{
 					model.CallDurationFormat = dr["CallDurationFormat"].ToString();
+				}
+				if (dr["CallDirection"] != null && dr["CallDirection"].ToString() != "")
+				{
+					model.CallDirection = dr["CallDirection"].ToString();
 				}
                 return model;
 			}
