@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J26: contacts imported from a sheet into their directories, with pinyin initials.</summary>
+    /// <summary>J26: contacts imported from a sheet into their directories, with pinyin initials of both GB2312 levels.</summary>
     [Collection("db")]
     public class ContactsTests
     {
@@ -17,7 +17,7 @@ namespace TELSALIA.BillCommon.Tests
             foreach (string column in new[] { "目录名称", "联系人姓名", "部门名称", "职务名称", "移动电话" })
                 sheet.Columns.Add(column);
             sheet.Rows.Add("J26总公司@销售部", "张三", "销售部", "经理", "13900002626");
-            sheet.Rows.Add("J26总公司", "李四", "", "", "13900002627");
+            sheet.Rows.Add("J26总公司", "李昊", "", "", "13900002627");
 
             Dictionary<DataRow, Dictionary<string, string>> rows;
             ContactsListManager contacts = new ContactsListManager();
@@ -37,7 +37,7 @@ namespace TELSALIA.BillCommon.Tests
             Assert.Equal("JL", zhang.JobTitlePinYin);
             Assert.Equal(sales.ContactsDirectoryID, zhang.ContactsDirectoryID);
             ContactsList li = contacts.GetModel("UserName='j26' and MobilePhone='13900002627'");
-            Assert.Equal("LS", li.ContactPinYin);
+            Assert.Equal("LH", li.ContactPinYin);   // 昊: GB2312 second level
             Assert.Equal(top.ContactsDirectoryID, li.ContactsDirectoryID);
         }
     }
