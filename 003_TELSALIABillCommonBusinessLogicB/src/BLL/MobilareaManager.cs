@@ -113,7 +113,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
 
             if (mobileDic.Count == 0)
             {
-                List<Mobilarea> list = GetModelList(string.Format("HeadCode='{0}'", callNum == null ? "" : callNum.Replace("'", "''")));
+                List<Mobilarea> list = GetModelList(string.Format("HeadCode='{0}'", callNum == null ? "" : (callNum.Length > 7 ? callNum.Substring(0, 7) : callNum).Replace("'", "''")));
                 if (list != null && list.Count > 0)
                 {
                     model = list[0];
@@ -123,7 +123,10 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
             {
                 try
                 {
-                    model = mobileDic[callNum.Substring(0, 4)][callNum.Substring(0, 7)];
+                    lock (mobileDic)
+                    {
+                        model = mobileDic[callNum.Substring(0, 4)][callNum.Substring(0, 7)];
+                    }
                 }
                 catch
                 {
