@@ -1090,6 +1090,10 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                 #region 根据传入的地域查询出对应的收费方案ID
                 DataTable telAreaList = telephoneareaManager.GetDataTable(string.Format("AreaName LIKE '%{0}%'", model.Area.Replace("市", "").Replace("'", "''")));
                 string[] telAreaListID = DataTableToArray(telAreaList, 0);
+                if (telAreaListID.Length == 0)
+                {
+                    return new List<Chargescheme>();
+                }
                 DataTable chargeCList_Temp = chargecontainareaManager.GetDataTable(string.Format("TelephoneAreaID in ({0})", string.Join(",", telAreaListID)));
                 string[] chargeAreaListID = DataTableToArray(chargeCList_Temp, 0);
                 List<string> wherelist = new List<string>();
