@@ -40,7 +40,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                         s = "";
                         string ss2 = item["目录名称"].ToString().Trim();
                         int j = GetContactsDirectoryID(dicContactsDirectory, ss2);
-                        if (j == 0)
+                        if (j == 0 && ss2 != "")
                         {
 
                             vs = ss2.Split('@');
