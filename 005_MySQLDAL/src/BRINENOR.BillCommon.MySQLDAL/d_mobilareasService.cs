@@ -242,7 +242,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			parameters[0].Value = MobilAreaID;
 
 			Mobilarea model=new Mobilarea();
-			MySqlDataReader dataReader= MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+			using (MySqlDataReader dataReader= MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+			{
 			if(dataReader.Read())
 			{
                 if (dataReader["MobilAreaID"] != null && dataReader["MobilAreaID"].ToString() != "")
@@ -267,6 +268,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			{
 				return null;
 			}
+			}
         }
         #endregion
         #region 根据headCode查询归服务地
@@ -284,7 +286,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = headCode;
 
             Mobilarea model = new Mobilarea();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+            {
             if (dataReader.Read())
             {
                 if (dataReader["MobilAreaID"] != null && dataReader["MobilAreaID"].ToString() != "")
@@ -308,6 +311,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
         }
         #endregion
