@@ -179,7 +179,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			parameters[0].Value = SpecialPbxParamID;
 
 			Specialpbxparam model=new Specialpbxparam();
-			MySqlDataReader dataReader= MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+			using (MySqlDataReader dataReader= MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
 			if(dataReader.Read())
 			{
                 if (dataReader["SpecialPbxParamID"] != null && dataReader["SpecialPbxParamID"].ToString() != "")
