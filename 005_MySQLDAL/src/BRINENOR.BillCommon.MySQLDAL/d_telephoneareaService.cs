@@ -220,7 +220,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = TelephoneAreaID;
 
             Telephonearea model = new Telephonearea();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+            {
             if (dataReader.Read())
             {
                 if (dataReader["TelephoneAreaID"] != null && dataReader["TelephoneAreaID"].ToString() != "")
@@ -245,6 +246,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			{
 				return null;
 			}
+            }
         }
         #endregion
 		#region 得到数据表
