@@ -289,10 +289,12 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
                 {
                     model.PBXModel = dr["PBXModel"].ToString();
                 }
+				dr.Close();
 				return model;
 			}
 			else
 			{
+				dr.Close();
 				return null;
 			}
 		}
