@@ -285,7 +285,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = ChargeWarningLogID;
 
             Chargewarninglog model = new Chargewarninglog();
-            MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+            {
             if (dr.Read())
             {
                 if (dr["ChargeWarningLogID"] != null && dr["ChargeWarningLogID"].ToString() != "")
@@ -377,6 +378,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
         }
         #endregion
