@@ -141,6 +141,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 
             WeiXinIntegration model = new WeiXinIntegration();
             MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, new MySqlParameter[0]);
+            using (dr)
+            {
             if (dr != null && dr.Read())
             {
                 if (dr["IsStart"] != null && dr["IsStart"].ToString() != "")
@@ -176,6 +178,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
         }
 
