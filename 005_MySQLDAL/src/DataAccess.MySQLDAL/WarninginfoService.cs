@@ -245,7 +245,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             strSql.AppendFormat(@"  from d_warninginfo where WarningType='{0}'", warningType);
             Warninginfo model = new Warninginfo();
             
-            MySqlDataReader dataReader = Database.MySqlDatabase.GetDataReader(strSql.ToString(), CnString);
+            using (MySqlDataReader dataReader = Database.MySqlDatabase.GetDataReader(strSql.ToString(), CnString))
             if (dataReader != null)
             {
                 if (dataReader.Read())
