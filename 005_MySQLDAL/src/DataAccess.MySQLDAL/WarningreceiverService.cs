@@ -205,7 +205,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			parameters[0].Value = WarningReceiverID;
 
 			Warningreceiver model=new Warningreceiver();
-            MySqlDataReader dataReader = Database.MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dataReader = Database.MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+            {
             if (dataReader.Read())
             {
                 if (dataReader["WarningReceiverID"] != null && dataReader["WarningReceiverID"].ToString() != "")
@@ -230,6 +231,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
 		}
 
