@@ -64,7 +64,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 					new MySqlParameter("?CallRestore", MySqlDbType.VarChar,10),
 					new MySqlParameter("?CallIntrusion", MySqlDbType.VarChar,10),
 					new MySqlParameter("?CallDemolitions", MySqlDbType.VarChar,10),
-                    new MySqlParameter("?ReservedFile", MySqlDbType.VarChar,10)};
+                    new MySqlParameter("?ReservedFile", MySqlDbType.Text)};
             parameters[0].Value = model.AdminID;
             parameters[1].Value = model.PhoneNum;
             parameters[2].Value = model.PhoneIP;
