@@ -183,7 +183,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			parameters[0].Value = billType;
 
 			Billinfo model=new Billinfo();
-			MySqlDataReader dataReader=MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+			using (MySqlDataReader dataReader=MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
 			if(dataReader.Read())
 			{				
 				if (dataReader["BillType"]!=null && dataReader["BillType"].ToString()!="")
