@@ -232,7 +232,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			parameters[0].Value = ChargeSchemeID;
 
 			Chargescheme model=new Chargescheme();
-            MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+            {
 			if(dr.Read())
 			{
 				if(dr["ChargeSchemeID"]!=null && dr["ChargeSchemeID"].ToString()!="")
@@ -293,6 +294,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			{
 				return null;
 			}
+            }
 		}
        
         /// <summary>
