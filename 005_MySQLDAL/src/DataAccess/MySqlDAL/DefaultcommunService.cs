@@ -154,7 +154,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			parameters[0].Value = DefaultCommunID;
 
 			Defaultcommun model = new Defaultcommun();
-			MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(),CnString,parameters);
+			using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(),CnString,parameters))
+			{
 			if(dataReader.Read())
 			{				
 				if (dataReader["DefaultCommunID"]!=null && dataReader["DefaultCommunID"].ToString()!="")
@@ -182,6 +183,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			else
 			{
 				return null;
+			}
 			}
 		}
         /// <summary>
