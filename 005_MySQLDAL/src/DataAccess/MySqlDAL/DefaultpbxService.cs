@@ -154,7 +154,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			parameters[0].Value = DefaultPbxID;
 
 			Defaultpbx model=new Defaultpbx();
-			MySqlDataReader dataReader=MySqlDatabase.GetDataReader(strSql.ToString(),CnString,parameters);
+			using (MySqlDataReader dataReader=MySqlDatabase.GetDataReader(strSql.ToString(),CnString,parameters))
 			if(dataReader.Read())
 			{				
 				if (dataReader["DefaultPbxID"]!=null && dataReader["DefaultPbxID"].ToString()!="")
@@ -202,7 +202,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = DefaultPbxID;
 
             Defaultpbx model = new Defaultpbx();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
             if (dataReader.Read())
             {
                 if (dataReader["DefaultPbxID"] != null && dataReader["DefaultPbxID"].ToString() != "")
@@ -226,6 +226,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
                     model.IsCommon = int.Parse(dataReader["IsCommon"].ToString());
                 }
 
+                dataReader.Close();
                 model.CommonPbxParam = new CommonpbxparamService(this._CnString).GetModel(model.PbxParamID);
                 return model;
             }
