@@ -285,7 +285,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = DepartmentID;
 
             TELSALIA.BillCommon.Models.DataModel.Department model=new TELSALIA.BillCommon.Models.DataModel.Department();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(),_CnString, parameters);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(),_CnString, parameters))
             if (dataReader.Read())
             {
                 if (dataReader["DepartmentID"] != null && dataReader["DepartmentID"].ToString() != "")
