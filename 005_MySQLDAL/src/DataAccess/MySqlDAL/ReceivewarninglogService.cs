@@ -256,7 +256,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = ReceiveWarningLogID;
             
             TELSALIA.BillCommon.Models.DataModel.Receivewarninglog Receivewarninglog = new TELSALIA.BillCommon.Models.DataModel.Receivewarninglog();
-            MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(), CnString,parameters);
+            using (MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(), CnString,parameters))
+            {
             if(dr.Read())
             {
                 if( dr["ReceiveWarningLogID"]!=null && dr["ReceiveWarningLogID"].ToString()!="")
@@ -321,6 +322,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
         }
 
