@@ -431,7 +431,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = CallRecordID;
 
             CallRecord model = new CallRecord();
-            MySqlDataReader Reader = MySqlDatabase.GetDataReader(strSql.ToString(), this.CnString, parameters);
+            using (MySqlDataReader Reader = MySqlDatabase.GetDataReader(strSql.ToString(), this.CnString, parameters))
             if (Reader.Read())
             {
                 if (Reader["CallRecordID"] != null && Reader["CallRecordID"].ToString() != "")
@@ -598,7 +598,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
                     new MySqlParameter("?ExtensionNum", ExtensionNum ?? string.Empty),
                     new MySqlParameter("?CallNumber", CallNumber)};
             CallRecord model = new CallRecord();
-            MySqlDataReader Reader = MySqlDatabase.GetDataReader(strSql.ToString(), this.CnString, parameters);
+            using (MySqlDataReader Reader = MySqlDatabase.GetDataReader(strSql.ToString(), this.CnString, parameters))
             if (Reader != null && Reader.Read())
             {
                 if (Reader["CallRecordID"] != null && Reader["CallRecordID"].ToString() != "")
