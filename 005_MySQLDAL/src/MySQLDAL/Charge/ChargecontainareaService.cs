@@ -197,7 +197,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[1].Value = TelephoneAreaID;
 
             Chargecontainarea model = new Chargecontainarea();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+            {
             if (dataReader.Read())
             {
                 if (dataReader["ChargeSchemeID"] != null && dataReader["ChargeSchemeID"].ToString() != "")
@@ -213,6 +214,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
         }
 		/// <summary>
