@@ -198,7 +198,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = ChargeFavorableID;
 
             Chargefavorable model = new Chargefavorable();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
             if (dataReader.Read())
             {
                 if (dataReader["ChargeFavorableID"] != null && dataReader["ChargeFavorableID"].ToString() != "")
