@@ -311,7 +311,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 
 			TELSALIA.BillCommon.Models.DataModel.Durationwarninglog model=new TELSALIA.BillCommon.Models.DataModel.Durationwarninglog();
 
-			MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+			using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+			{
 
             if (dataReader.Read())
 			{
@@ -433,6 +434,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			else
 			{
 				return null;
+			}
 			}
 		}
 
