@@ -215,7 +215,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = ImportRecordID;
 
             Importrecord model=new Importrecord();
-            MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(),CnString,parameters);
+            using (MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(),CnString,parameters))
+            {
             if(dr.Read())
             {
 
@@ -273,6 +274,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
 
         }
