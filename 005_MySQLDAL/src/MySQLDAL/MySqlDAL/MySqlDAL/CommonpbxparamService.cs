@@ -553,7 +553,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 
 
             TELSALIA.BillCommon.Models.DataModel.Commonpbxparam model = new TELSALIA.BillCommon.Models.DataModel.Commonpbxparam();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+            {
             if (dataReader.Read())
             {
                 if (dataReader["CommonPbxParamID"] != null && dataReader["CommonPbxParamID"].ToString() != "")
@@ -777,6 +778,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
         }
 
