@@ -216,7 +216,8 @@ public object GetObject(string filedName, string condition)
 			strSql.Append("  from d_printsetting ");
  
             Printsetting result = new Printsetting();
-			MySqlDataReader reader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, new MySqlParameter[0]);
+			using (MySqlDataReader reader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, new MySqlParameter[0]))
+			{
 			if (reader.Read())
 			{
 			
@@ -259,6 +260,7 @@ public object GetObject(string filedName, string condition)
 			else
 			{
 				return null;
+			}
 			}
 			
 			 
