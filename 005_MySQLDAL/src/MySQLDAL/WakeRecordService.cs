@@ -162,7 +162,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = WakeRecordID;
 
             WakeRecord model = new WakeRecord();
-            MySqlDataReader dr = Database.MySqlDatabase.GetDataReader(strSql.ToString(),CnString, parameters);
+            using (MySqlDataReader dr = Database.MySqlDatabase.GetDataReader(strSql.ToString(),CnString, parameters))
+            {
             if (dr.Read())
             {
                 if (dr["WakeRecordID"] != null && dr["WakeRecordID"].ToString() != "")
@@ -197,6 +198,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             }
             else {
                 return null;
+            }
             }
         }
         public DataTable GetDataTable(string condition)
