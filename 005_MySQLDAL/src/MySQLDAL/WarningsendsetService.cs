@@ -215,7 +215,8 @@ public object GetObject(string filedName, string condition,string orderField)
 			strSql.Append("  from d_warningsendset ");
  
             Warningsendset result = new Warningsendset();
-			MySqlDataReader reader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, new MySqlParameter[0]);
+			using (MySqlDataReader reader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, new MySqlParameter[0]))
+			{
 			if (reader != null && reader.Read())
 			{
 			
@@ -266,6 +267,7 @@ public object GetObject(string filedName, string condition,string orderField)
 			else
 			{
 				return null;
+			}
 			}
 			
 			 
