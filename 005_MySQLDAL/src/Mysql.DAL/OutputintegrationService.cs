@@ -164,6 +164,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             strSql.Append(" MiddleRoomStateParameter = ?MiddleRoomStateParameter, ");
             strSql.Append(" MiddleMNBParameter = ?MiddleMNBParameter, ");
             strSql.Append(" ExchangeHousesParameter = ?ExchangeHousesParameter ");
+            strSql.Append(" where OutputIntegrationID=?OutputIntegrationID ");
 
             MySqlParameter[] parameters ={
 									new MySqlParameter("?State",MySqlDbType.Int32,11),
@@ -201,7 +202,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 									new MySqlParameter("?IsFTMNB",MySqlDbType.Int32,11),
 									new MySqlParameter("?MiddleRoomStateParameter",MySqlDbType.Text),
 									new MySqlParameter("?MiddleMNBParameter",MySqlDbType.Text),
-                                    new MySqlParameter("?ExchangeHousesParameter", MySqlDbType.Text)};
+                                    new MySqlParameter("?ExchangeHousesParameter", MySqlDbType.Text),
+                                    new MySqlParameter("?OutputIntegrationID", MySqlDbType.Int32)};
             parameters[0].Value = CommValidate.ConvertEmptyOrNull(model.State);
             parameters[1].Value = CommValidate.ConvertEmptyOrNull(model.COMPort);
             parameters[2].Value = CommValidate.ConvertEmptyOrNull(model.COMBaudRate);
@@ -238,6 +240,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[33].Value = CommValidate.ConvertEmptyOrNull(model.MiddleRoomStateParameter);
             parameters[34].Value = CommValidate.ConvertEmptyOrNull(model.MiddleMNBParameter);
             parameters[35].Value = CommValidate.ConvertEmptyOrNull(model.ExchangeHousesParameter);
+            parameters[36].Value = model.OutputIntegrationID;
 
             int ret = MySqlExecuter.ExecuteSQL(CnString, strSql.ToString(), parameters);
             if (ret != 0)
@@ -361,7 +364,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = OutputIntegrationID;
 
             Outputintegration model = new Outputintegration();
-            MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
             if (dr.Read())
             {
                 if (dr["OutputIntegrationID"] != null && dr["OutputIntegrationID"].ToString() != "")
