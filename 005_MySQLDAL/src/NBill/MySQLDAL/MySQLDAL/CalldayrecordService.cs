@@ -575,7 +575,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = CallDayRecordID;
 
             Calldayrecord model = new Calldayrecord();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
             if (dataReader.Read())
             {
 
@@ -889,7 +889,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             }
 
             Calldayrecord model = new Calldayrecord();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, new MySqlParameter[0]);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, new MySqlParameter[0]))
             if (dataReader.Read())
             {
 
