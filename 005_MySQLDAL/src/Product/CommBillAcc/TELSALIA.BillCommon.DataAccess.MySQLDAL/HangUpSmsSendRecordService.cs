@@ -219,7 +219,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = MsgID;
 			
 			HangUpSmsSendRecord model=new HangUpSmsSendRecord();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+            {
 
             if (dataReader.Read())
 			{
@@ -273,6 +274,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			{
 				return null;
 			}
+            }
 		}
 		
 		/// <summary>
