@@ -88,7 +88,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             }
             foreach (string id in idList)
             {
-                sql = string.Format("insert into d_AuthorityEmployee(AdminID,EmployeeID)values({0},{1})", AdminID,id);
+                sql = string.Format("insert into d_AuthorityEmployee(AdminID,EmployeeID)values({0},'{1}')", AdminID, MySqlHelper.EscapeString(id ?? ""));
                 if (myTrans.ExecuteSQL(sql) != 0)
                 {
                     myTrans.RollbackTrans();
@@ -153,15 +153,16 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             bool isSave = true;
             strReturn = string.Empty;
             List<string> sqlList = new List<string>();
+            string AdminIDIn = "'" + string.Join("','", Array.ConvertAll(AdminIDList.Split(','), s => MySqlHelper.EscapeString(s.Trim()))) + "'";
             if (FunctionAuthority == null)
             {
-                sqlList.Add(string.Format("update d_admin set TelephoneTrafficAuthority='{0}' where AdminID in({1})", MySqlHelper.EscapeString(TelephoneTrafficAuthority ?? ""), AdminIDList));
+                sqlList.Add(string.Format("update d_admin set TelephoneTrafficAuthority='{0}' where AdminID in({1})", MySqlHelper.EscapeString(TelephoneTrafficAuthority ?? ""), AdminIDIn));
             }
             else
             {
-                sqlList.Add(string.Format("update d_admin set FunctionAuthority = '{0}' ,TelephoneTrafficAuthority='{1}' where AdminID in({2})", MySqlHelper.EscapeString(FunctionAuthority), MySqlHelper.EscapeString(TelephoneTrafficAuthority ?? ""), AdminIDList));
+                sqlList.Add(string.Format("update d_admin set FunctionAuthority = '{0}' ,TelephoneTrafficAuthority='{1}' where AdminID in({2})", MySqlHelper.EscapeString(FunctionAuthority), MySqlHelper.EscapeString(TelephoneTrafficAuthority ?? ""), AdminIDIn));
             }
-            sqlList.Add(string.Format("delete from d_AuthorityEmployee where AdminID in({0})", AdminIDList));
+            sqlList.Add(string.Format("delete from d_AuthorityEmployee where AdminID in({0})", AdminIDIn));
             string[] AdminIDArry = AdminIDList.Split(new char[]{ ','});
 
             if (EmployeeIDList.Count > 0)
@@ -170,7 +171,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
                 {
                     foreach (string id in EmployeeIDList)
                     {
-                        sqlList.Add(string.Format("insert into d_AuthorityEmployee(AdminID,EmployeeID)values({0},{1})", AdminIDArry[i].ToString(), id));
+                        sqlList.Add(string.Format("insert into d_AuthorityEmployee(AdminID,EmployeeID)values('{0}','{1}')", MySqlHelper.EscapeString(AdminIDArry[i].Trim()), MySqlHelper.EscapeString(id ?? "")));
                     }
                 }
             }
