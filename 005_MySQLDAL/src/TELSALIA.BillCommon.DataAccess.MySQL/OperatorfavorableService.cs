@@ -259,7 +259,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = OperatorFavorableID;
 
             Operatorfavorable model = new Operatorfavorable();
-            MySqlDataReader dataReader = Database.MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dataReader = Database.MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+            {
             if (dataReader.Read())
             {
                 if (dataReader["OperatorFavorableID"] != null && dataReader["OperatorFavorableID"].ToString() != "")
@@ -308,6 +309,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
         }
 
