@@ -234,7 +234,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 					new MySqlParameter("@BalanceLogID", MySqlDbType.Int32)			};
             parameters[0].Value = BalanceLogID;
             Balancelog model = new Balancelog();
-            MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
             if (dr.Read())
             {
                 if (dr["BalanceLogID"] != null && dr["BalanceLogID"].ToString() != "")
