@@ -205,7 +205,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             strSql.Append("  from d_billtype ");
 
             Billtype model = new Billtype();
-            MySqlDataReader reader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString);
+            using (MySqlDataReader reader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString))
+            {
             if (reader.Read())
             {
                 if (reader["LocalCalls"] != null && reader["LocalCalls"].ToString() != "")
@@ -253,6 +254,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
         }
         #endregion
