@@ -358,7 +358,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             #endregion
 
             Resourceoccupylog model = new Resourceoccupylog();
-            MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+            {
             if (dr.Read())
             {
 
@@ -427,6 +428,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
         }
 
