@@ -288,7 +288,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			strSql.Append("select BrandName,DataBaseType, EndTimeField, CallTimeField, ExtensionNumField, TrunkNumField, CallDirectionField, TelephoneNumberField, CallNumberField, CalledNumberField, SavePathField, FileNameField, DataBaseAddress, QuerySentence, URLPath, TimeBoundValue, IsStart, RelationShipType, Port, UserName, PassWord, DataBaseName, TableNameField, CallDateField, StartTimeField  ");			
 			strSql.Append("  from d_recordintegration ");
 			Recordintegration model=new Recordintegration();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), _CnString);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), _CnString))
+            {
             if (dataReader != null && dataReader.Read())
 			{
 				if(dataReader["BrandName"]!=null && dataReader["BrandName"].ToString()!="")
@@ -398,6 +399,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			{
 				return null;
 			}
+            }
             
 		}
 		/// <summary>
