@@ -292,7 +292,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 					new MySqlParameter("?TrunkID", MySqlDbType.Int32)			};
             parameters[0].Value = TrunkID;
             Trunk model = new Trunk();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+            {
             if (dataReader.Read())
             {
                 if (dataReader["TrunkID"] != null && dataReader["TrunkID"].ToString() != "")
@@ -329,6 +330,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
         }
         /// <summary>
