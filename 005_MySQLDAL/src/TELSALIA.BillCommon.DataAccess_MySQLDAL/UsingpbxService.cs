@@ -260,7 +260,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 					new MySqlParameter("?UsingPbxID", MySqlDbType.Int32)			};
             parameters[0].Value = UsingPbxID;
             Usingpbx model = new Usingpbx();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
             if (dataReader.Read())
             {
                 if (dataReader["UsingPbxID"] != null && dataReader["UsingPbxID"].ToString() != "")
