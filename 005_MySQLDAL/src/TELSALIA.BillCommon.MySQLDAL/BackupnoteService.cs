@@ -207,7 +207,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			parameters[0].Value = BackupNoteID;
 
 			Backupnote model=new Backupnote();
-			MySqlDataReader dataReader=MySqlDatabase.GetDataReader(strSql.ToString(),CnString,parameters);
+			using (MySqlDataReader dataReader=MySqlDatabase.GetDataReader(strSql.ToString(),CnString,parameters))
+			{
 			if(dataReader.Read())
 			{
 				if (dataReader["BackupNoteID"] != null && dataReader["BackupNoteID"].ToString() != "")
@@ -243,6 +244,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 					model.BackupUser = dataReader["BackupUser"].ToString();
 				}
 				return model;
+			}
 			}
             return null;
 		}
