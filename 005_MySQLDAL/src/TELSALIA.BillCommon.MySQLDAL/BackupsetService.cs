@@ -203,7 +203,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			};
 
             Backupset model = new Backupset();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+            {
             if (dataReader != null && dataReader.Read())
             {
                 if (dataReader["BackupPath"] != null && dataReader["BackupPath"].ToString() != "")
@@ -235,6 +236,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
         }
 
