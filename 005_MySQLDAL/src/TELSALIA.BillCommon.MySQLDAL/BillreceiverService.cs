@@ -171,7 +171,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			parameters[0].Value = billType;
 
 			Billreceiver model=new Billreceiver();
-			MySqlDataReader dataReader=MySqlDatabase.GetDataReader(strSql.ToString(),CnString,parameters);
+			using (MySqlDataReader dataReader=MySqlDatabase.GetDataReader(strSql.ToString(),CnString,parameters))
+			{
 			if(dataReader.Read())
 			{
 				if (dataReader["BillReceiverID"] != null && dataReader["BillReceiverID"].ToString() != "")
@@ -191,6 +192,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 					model.BillType = int.Parse(dataReader["BillType"].ToString());
 				}
 				return model;
+			}
 			}
             return null;
 		}
