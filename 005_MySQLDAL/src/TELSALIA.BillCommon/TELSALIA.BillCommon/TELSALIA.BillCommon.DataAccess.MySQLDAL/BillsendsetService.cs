@@ -176,7 +176,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             strSql.Append("  from d_billsendset ");
             Billsendset model = new Billsendset();
 
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(),CnString);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(),CnString))
             if (dataReader != null && dataReader.Read())
             { 
                 if (dataReader["ServerAddress"] != null && dataReader["ServerAddress"].ToString() != "")
