@@ -201,7 +201,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             strSql.Append("  from d_billset ");
             Billset model = new Billset();
 
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(),CnString);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(),CnString))
+            {
             if (dataReader != null && dataReader.Read())
             { 
                 if (dataReader["IsMonthSend"] != null && dataReader["IsMonthSend"].ToString() != "")
@@ -258,6 +259,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
         }
         /// <summary>
