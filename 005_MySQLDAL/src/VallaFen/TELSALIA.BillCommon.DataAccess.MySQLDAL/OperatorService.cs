@@ -286,7 +286,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = OperatorID;
 
             TELSALIA.BillCommon.Models.DataModel.Operator model = new TELSALIA.BillCommon.Models.DataModel.Operator();
-            MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader dataReader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+            {
 
             if (dataReader.Read())
             {
@@ -385,6 +386,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
 		}
 		
