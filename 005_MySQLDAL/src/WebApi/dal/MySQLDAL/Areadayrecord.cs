@@ -244,7 +244,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			parameters[0].Value = AreaDayRecordID;
 
 			Areadayrecord model=new Areadayrecord();
-			MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+			using (MySqlDataReader dr = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+			{
 			if(dr.Read())
 			{
 				if (dr["AreaDayRecordID"] != null && dr["AreaDayRecordID"].ToString() != "")
@@ -308,6 +309,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
 			else
 			{
 				return null;
+			}
 			}
 		}
 		
