@@ -247,7 +247,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = OperateRecordID;
 
             Operaterecordlog model = new Operaterecordlog();
-            MySqlDataReader reader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters);
+            using (MySqlDataReader reader = MySqlDatabase.GetDataReader(strSql.ToString(), CnString, parameters))
+            {
             if (reader.Read())
             {
                 if (reader["OperateRecordID"] != null && reader["OperateRecordID"].ToString() != "")
@@ -303,6 +304,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
         }
 
