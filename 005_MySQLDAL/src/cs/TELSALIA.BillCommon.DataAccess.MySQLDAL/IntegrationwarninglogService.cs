@@ -228,7 +228,8 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             parameters[0].Value = IntegrationWarningLogID;
 
             Integrationwarninglog model = new Integrationwarninglog();
-            MySql.Data.MySqlClient.MySqlDataReader dataReader   = Database.MySqlDatabase.GetDataReader(strSql.ToString(),  CnString, parameters);
+            using (MySql.Data.MySqlClient.MySqlDataReader dataReader   = Database.MySqlDatabase.GetDataReader(strSql.ToString(),  CnString, parameters))
+            {
             if (dataReader.Read())
             {
 
@@ -305,6 +306,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             else
             {
                 return null;
+            }
             }
         }
         /// <summary>
