@@ -283,7 +283,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
         {
             if (ID == "update")
             {
-                string strSql = string.Format("update d_RecordLog set RecordText='1&&' where RecordText='1' or RecordText='空'", RecordText, ID);
+                string strSql = string.Format("update d_RecordLog set RecordText='1&&' where RecordText='1' or RecordText='空';select ROW_COUNT()", RecordText, ID);
 
                 int result = Convert.ToInt32(MySqlExecuter.ExecuteScalar(CnString, strSql, null));
                 return result;
@@ -292,7 +292,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             {
                 if (RecordText.Contains(","))
                 {
-                    string strSql = "update d_RecordLog set CallRecordID=?NewCallRecordID where CallRecordID=?OldCallRecordID";
+                    string strSql = "update d_RecordLog set CallRecordID=?NewCallRecordID where CallRecordID=?OldCallRecordID;select ROW_COUNT()";
                     MySqlParameter[] parameters = {
                         new MySqlParameter("?NewCallRecordID", RecordText.Split(',')[1]),
                         new MySqlParameter("?OldCallRecordID", RecordText.Split(',')[0])
@@ -306,7 +306,7 @@ namespace TELSALIA.BillCommon.DataAccess.MySQLDAL
             }
             else
             {
-                string strSql = "update d_RecordLog set RecordText=?RecordText where RecordLogID=?RecordLogID";
+                string strSql = "update d_RecordLog set RecordText=?RecordText where RecordLogID=?RecordLogID;select ROW_COUNT()";
                 MySqlParameter[] parameters = {
                     new MySqlParameter("?RecordText", RecordText ?? string.Empty),
                     new MySqlParameter("?RecordLogID", ID)
