@@ -32,7 +32,20 @@ namespace SIPRecordingService
 
             foreach (Process tp in pp)
             {
-                if (tp.Id != p.Id && exePath == tp.MainModule.FileName.Replace("SIPRecordingService.vshost.exe", "").Replace("SIPRecordingService.exe", ""))
+                string tpFileName;
+                try
+                {
+                    tpFileName = tp.MainModule.FileName;
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    continue;
+                }
+                catch (InvalidOperationException)
+                {
+                    continue;
+                }
+                if (tp.Id != p.Id && exePath == tpFileName.Replace("SIPRecordingService.vshost.exe", "").Replace("SIPRecordingService.exe", ""))
                 {
                     MessageBox.Show("系统中已经运行SIP录音服务");
                     return;
