@@ -29,6 +29,7 @@ namespace SIPRecordingService
         private DepartmentManager departmentManager = new DepartmentManager();
         private CallrecordManager callrecordManager = new CallrecordManager();
         private AppConfigManager appConfigManager = new AppConfigManager();
+        private int running = 0;
         public RecordingService()
         {
             InitializeComponent();
@@ -40,6 +41,7 @@ namespace SIPRecordingService
             {
                 LogWriter.Log.Error("服务已启动");
                 timer.Interval = 30000; //间隔时间为30秒   
+                timer.Elapsed -= new ElapsedEventHandler(ThreadAction);
                 timer.Elapsed += new ElapsedEventHandler(ThreadAction); //添加事件到timer
                 timer.Start();  //启动timer
             }
@@ -65,6 +67,10 @@ namespace SIPRecordingService
         private void ThreadAction(object sender, ElapsedEventArgs e)
         {
             //线程要执行的代码
+            if (System.Threading.Interlocked.CompareExchange(ref running, 1, 0) != 0)
+            {
+                return;
+            }
             try
             {
 
@@ -179,10 +185,17 @@ namespace SIPRecordingService
                                         AudioSubtypes.MFAudioFormat_MP3,
                                         new WaveFormat(44100, 1),
                                         0);
-                                    using (var reader = new MediaFoundationReader(inputFileName))
-                                    using (var encoder = new MediaFoundationEncoder(mediaType))
-                                        encoder.Encode(outputFileName, reader);
-                                    log.FileName = log.FileName.Replace(".wav", ".mp3");
+                                    try
+                                    {
+                                        using (var reader = new MediaFoundationReader(inputFileName))
+                                        using (var encoder = new MediaFoundationEncoder(mediaType))
+                                            encoder.Encode(outputFileName, reader);
+                                        log.FileName = log.FileName.Replace(".wav", ".mp3");
+                                    }
+                                    catch (Exception convEx)
+                                    {
+                                        LogWriter.Log.Error("录音转换出错：" + inputFileName + "，" + convEx.Message);
+                                    }
                                     log.UploadState = 0;
                                     RecordlogManager recordlogManager = new RecordlogManager();
                                     int rowrecord = recordlogManager.Add(log, out errorInfo);
@@ -222,6 +235,10 @@ namespace SIPRecordingService
                 st.AppendLine("异常对象或者程序名称" + ex.Source);
                 st.AppendLine("异常方法名称" + ex.TargetSite);
                 LogWriter.Log.Error(st.ToString());
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref running, 0);
             }
 
 
