@@ -39,6 +39,7 @@ namespace TELSALIA.BillCommon.Tests
             string err;
             Assert.Equal(0, mgr.Add(new Mobilarea { HeadCode = "1397381", Area = "湖南", AreaName = "娄底市", ISP = "移动" }, out err));
             MobilareaManager.mobileDic.Clear();
+            Assert.Equal("娄底市", mgr.GetModelByCallNum("13973810000").AreaName);
             mgr.GetMobileDic();
             Assert.Equal(0, mgr.Add(new Mobilarea { HeadCode = "1397382", Area = "湖南", AreaName = "邵阳", ISP = "移动" }, out err));
 

@@ -63,6 +63,7 @@ namespace TELSALIA.BillCommon.Tests
                 + "insert into d_chargecontainarea values (991,(select max(TelephoneAreaID) from d_telephonearea)),(992,(select max(TelephoneAreaID) from d_telephonearea));");
             List<Chargescheme> found = new CallrecordManager().GetModelList(new Chargescheme { Area = "乌鲁木齐市", CallDirection = "去电", TelephoneTrafficType = 1 });
             Assert.Equal(991, Assert.Single(found).ChargeSchemeID);
+            Assert.Empty(new CallrecordManager().GetModelList(new Chargescheme { Area = "拉萨", CallDirection = "去电", TelephoneTrafficType = 1 }));
         }
 
         [Fact]

@@ -18,11 +18,12 @@ namespace TELSALIA.BillCommon.Tests
                 sheet.Columns.Add(column);
             sheet.Rows.Add("J26总公司@销售部", "张三", "销售部", "经理", "13900002626");
             sheet.Rows.Add("J26总公司", "李昊", "", "", "13900002627");
+            sheet.Rows.Add("", "王五", "", "", "13900002628");
 
             Dictionary<DataRow, Dictionary<string, string>> rows;
             ContactsListManager contacts = new ContactsListManager();
             Assert.Equal(0, contacts.InsertModel(sheet, "j26", out rows));
-            Assert.Equal(2, rows.Count);
+            Assert.Equal(3, rows.Count);
 
             ContactsDirectoryManager directories = new ContactsDirectoryManager();
             ContactsDirectory top = directories.GetModelList(directories.GetDataTable("ContactsDirectoryName='J26总公司'"))[0];
@@ -39,6 +40,8 @@ namespace TELSALIA.BillCommon.Tests
             ContactsList li = contacts.GetModel("UserName='j26' and MobilePhone='13900002627'");
             Assert.Equal("LH", li.ContactPinYin);   // 昊: GB2312 second level
             Assert.Equal(top.ContactsDirectoryID, li.ContactsDirectoryID);
+            Assert.Equal(0, contacts.GetModel("UserName='j26' and MobilePhone='13900002628'").ContactsDirectoryID);
+            Assert.Equal(0, directories.GetDataTable("ContactsDirectoryName=''").Rows.Count);
         }
     }
 }

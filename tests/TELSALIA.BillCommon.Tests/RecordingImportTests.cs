@@ -12,7 +12,7 @@ using Xunit;
 namespace TELSALIA.BillCommon.Tests
 {
     /// <summary>J2: one run of RecordingService's import on orktape rows and a WAV as OrkAudio writes them;
-    /// an incoming call to an employee after an outgoing call from one.</summary>
+    /// an incoming call to an employee after an outgoing call from one whose WAV is missing.</summary>
     [Collection("db")]
     public class RecordingImportTests
     {
@@ -32,7 +32,7 @@ namespace TELSALIA.BillCommon.Tests
                 + "insert into d_mobilarea(HeadCode,Area,AreaName,ISP) values ('1397001','浙江','杭州','移动');"
                 + "insert into s_AppConfig(ItemKey,ItemValue) values ('LocalAreaNum','0571');"
                 + "insert into orktape(direction,duration,`timestamp`,expiryTimestamp,filename,localParty,remoteParty) values"
-                + " (1,30,'2026-12-09 10:00:00','2026-12-09 10:00:30','','97001','057187654321'),"
+                + " (1,30,'2026-12-09 10:00:00','2026-12-09 10:00:30','2026/12/09/missing.wav','97001','057187654321'),"
                 + " (0,10,'2026-12-09 09:10:00','2026-12-09 09:10:10','','13970011234','6999'),"
                 + " (3,10,'2026-12-09 09:20:00','2026-12-09 09:20:10','','97001','025111'),"
                 + " (1,90,'2026-12-09 11:00:00','2026-12-09 11:01:30','','97001','02587654321'),"
@@ -72,6 +72,7 @@ namespace TELSALIA.BillCommon.Tests
             DataTable logs = Query("select * from d_recordlog where CallRecordID=" + calls.Rows[0]["CallRecordID"]);
             Assert.Equal("in-97002.mp3", logs.Rows[0]["FileName"]);
             Assert.True(new FileInfo(Path.Combine(dir, "in-97002.mp3")).Length > 0);
+            Assert.Equal("missing.wav", Query("select FileName from d_recordlog where CallRecordID=" + calls.Rows[1]["CallRecordID"]).Rows[0][0]);
             Directory.Delete(Application.StartupPath.Replace("SIPRecordingService", "") + "OrkAudio", true);
         }
 

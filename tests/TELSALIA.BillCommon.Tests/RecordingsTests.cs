@@ -21,6 +21,8 @@ namespace TELSALIA.BillCommon.Tests
             Assert.True(id > 0, s);
             Assert.Equal(new[] { "j24.mp3", "hi" }, new[] { logs.GetModel(id).FileName, logs.GetModel(id).RecordText });
             Assert.Equal("hi", logs.GetModelList("CallRecordID=2401")[0].RecordText);
+            Assert.Equal(1, logs.Update(id.ToString(), "你好"));
+            Assert.Equal("你好", logs.GetModel(id).RecordText);
 
             RecordCDRManager cdrs = new RecordCDRManager();
             DateTime start = new DateTime(2024, 2, 4, 9, 0, 0);
@@ -59,7 +61,13 @@ namespace TELSALIA.BillCommon.Tests
             Assert.True(output.Add(new Outputintegration { OutputPath = "/out/j24", RecordRemoteIP = "127.0.24.2", Port = 2424, State = 1 }, out s) == 0, s);
             DataRow o = output.GetDataTable("RecordRemoteIP='127.0.24.2'").Rows[0];
             Assert.Equal(2424, Convert.ToInt32(o["Port"]));
-            Assert.Equal(2424, output.GetModel(Convert.ToInt32(o["OutputIntegrationID"])).Port);
+            Outputintegration first = output.GetModel(Convert.ToInt32(o["OutputIntegrationID"]));
+            Assert.Equal(2424, first.Port);
+            Assert.True(output.Add(new Outputintegration { OutputPath = "/out/j24b", RecordRemoteIP = "127.0.24.3", Port = 2525, State = 1 }, out s) == 0, s);
+            first.Port = 2426;
+            Assert.True(output.Update(first, out s) == 0, s);
+            Assert.Equal(2525, Convert.ToInt32(output.GetDataTable("RecordRemoteIP='127.0.24.3'").Rows[0]["Port"]));
+            Assert.Equal(2426, output.GetModel(first.OutputIntegrationID).Port);
 
             VoicemailManager mail = new VoicemailManager();
             DateTime when = new DateTime(2024, 2, 4, 10, 0, 0);
