@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J7: administrators through AdminManager and AdminAttendantManager.</summary>
+    /// <summary>Administrators through AdminManager and AdminAttendantManager.</summary>
     [Collection("db")]
     public class AdminTests
     {

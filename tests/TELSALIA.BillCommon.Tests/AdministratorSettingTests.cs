@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J8: administrator settings and rights through AdministratorSetManager and AdministratorRightManager.</summary>
+    /// <summary>Administrator settings and rights through AdministratorSetManager and AdministratorRightManager.</summary>
     [Collection("db")]
     public class AdministratorSettingTests
     {

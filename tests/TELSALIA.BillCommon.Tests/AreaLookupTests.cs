@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J12: area lookup of fixed-line and mobile numbers through TelephoneareaManager and MobilareaManager.</summary>
+    /// <summary>Area lookup of fixed-line and mobile numbers through TelephoneareaManager and MobilareaManager.</summary>
     [Collection("db")]
     public class AreaLookupTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J22: the backup setting and the backup notes.</summary>
+    /// <summary>The backup setting and the backup notes.</summary>
     [Collection("db")]
     public class BackupTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J15: balance logs and recharge logs.</summary>
+    /// <summary>Balance logs and recharge logs.</summary>
     [Collection("db")]
     public class BalanceTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J18: bill sending: when bills go out, the mail server they go through, and who receives them.</summary>
+    /// <summary>Bill sending: when bills go out, the mail server they go through, and who receives them.</summary>
     [Collection("db")]
     public class BillSendingTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J17: bill settings: bill info and types, filters, software, subfield, print and application settings.</summary>
+    /// <summary>Bill settings: bill info and types, filters, software, subfield, print and application settings.</summary>
     [Collection("db")]
     public class BillSettingTests
     {

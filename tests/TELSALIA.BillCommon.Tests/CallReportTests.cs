@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J11: the statistics reports of CalldayrecordService, reached through FactoryClass, on m_calldayrecord rows.</summary>
+    /// <summary>The statistics reports of CalldayrecordService, reached through FactoryClass, on m_calldayrecord rows.</summary>
     [Collection("db")]
     public class CallReportTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J10: the call statistics that CallrecordManager.Add_Count and Add_Count_Repeat add, each traffic type in its fields.</summary>
+    /// <summary>The call statistics that CallrecordManager.Add_Count and Add_Count_Repeat add, each traffic type in its fields.</summary>
     [Collection("db")]
     public class CallStatisticsTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J9: call records and OrkAudio's orktape rows through CallrecordManager.</summary>
+    /// <summary>Call records and OrkAudio's orktape rows through CallrecordManager.</summary>
     [Collection("db")]
     public class CallrecordTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J13: a charging scheme with its favourable rate and contained area.</summary>
+    /// <summary>A charging scheme with its favourable rate and contained area.</summary>
     [Collection("db")]
     public class ChargingTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J26: contacts imported from a sheet into their directories, with pinyin initials of both GB2312 levels.</summary>
+    /// <summary>Contacts imported from a sheet into their directories, with pinyin initials of both GB2312 levels.</summary>
     [Collection("db")]
     public class ContactsTests
     {

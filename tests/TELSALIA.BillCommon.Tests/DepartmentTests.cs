@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J5: departments through DepartmentManager.</summary>
+    /// <summary>Departments through DepartmentManager.</summary>
     [Collection("db")]
     public class DepartmentTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J6: employees through EmployeeManager.</summary>
+    /// <summary>Employees through EmployeeManager.</summary>
     [Collection("db")]
     public class EmployeeTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J4: the data access factory, and the database helper through a DAL class it creates.</summary>
+    /// <summary>The data access factory, and the database helper through a DAL class it creates.</summary>
     [Collection("db")]
     public class FactoryTests
     {

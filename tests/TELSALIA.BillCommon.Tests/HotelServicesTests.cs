@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J27: hotel services: wake-up calls, the blacklist, the WeChat integration.</summary>
+    /// <summary>Hotel services: wake-up calls, the blacklist, the WeChat integration.</summary>
     [Collection("db")]
     public class HotelServicesTests
     {

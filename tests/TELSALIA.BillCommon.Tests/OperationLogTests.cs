@@ -7,7 +7,7 @@ using static TELSALIA.BillCommon.Models.CustomModel.Enums;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J23: operation logs written by module, resource occupation logs and import records.</summary>
+    /// <summary>Operation logs written by module, resource occupation logs and import records.</summary>
     [Collection("db")]
     public class OperationLogTests
     {

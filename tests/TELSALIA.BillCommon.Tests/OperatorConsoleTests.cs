@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J25: the operator console's call records and traffic.</summary>
+    /// <summary>The operator console's call records and traffic.</summary>
     [Collection("db")]
     public class OperatorConsoleTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J14: operators and their favourable rates, through the DAL classes FactoryClass creates.</summary>
+    /// <summary>Operators and their favourable rates, through the DAL classes FactoryClass creates.</summary>
     [Collection("db")]
     public class OperatorTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J16: PBX configuration: default PBXs with their common parameters and communication, special parameters, the PBX in use and its trunks.</summary>
+    /// <summary>PBX configuration: default PBXs with their common parameters and communication, special parameters, the PBX in use and its trunks.</summary>
     [Collection("db")]
     public class PbxTests
     {

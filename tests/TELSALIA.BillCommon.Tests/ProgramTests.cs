@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J1 start and J3 licence code check: the licence stays in force, the tests begin behind it.</summary>
+    /// <summary>The start and the licence code check: the licence stays in force, the tests begin behind it.</summary>
     [Collection("db")]
     public class ProgramTests
     {

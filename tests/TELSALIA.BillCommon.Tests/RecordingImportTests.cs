@@ -11,7 +11,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J2: one run of RecordingService's import on orktape rows and a WAV as OrkAudio writes them;
+    /// <summary>One run of RecordingService's import on orktape rows and a WAV as OrkAudio writes them;
     /// an incoming call to an employee after an outgoing call from one whose WAV is missing.</summary>
     [Collection("db")]
     public class RecordingImportTests

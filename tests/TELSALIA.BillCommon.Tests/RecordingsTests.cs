@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J24: recordings, their storage, the recording and output integrations, voicemail.</summary>
+    /// <summary>Recordings, their storage, the recording and output integrations, voicemail.</summary>
     [Collection("db")]
     public class RecordingsTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J28: server reachability through MainManager.TestConnection.</summary>
+    /// <summary>Server reachability through MainManager.TestConnection.</summary>
     [Collection("db")]
     public class ServerReachabilityTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J21: SMS templates, hang-up SMS send records, goodbye SMS warning logs and sensitive words.</summary>
+    /// <summary>SMS templates, hang-up SMS send records, goodbye SMS warning logs and sensitive words.</summary>
     [Collection("db")]
     public class SmsTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J20: the charge, duration, receive and integration warning logs, with paging and marking as sent.</summary>
+    /// <summary>The charge, duration, receive and integration warning logs, with paging and marking as sent.</summary>
     [Collection("db")]
     public class WarningLogTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TELSALIA.BillCommon.Tests
 {
-    /// <summary>J19: warning settings, receivers and the mail sending setting.</summary>
+    /// <summary>Warning settings, receivers and the mail sending setting.</summary>
     [Collection("db")]
     public class WarningTests
     {
