@@ -76,7 +76,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                     }
                 }
 
-                Encoding UTF8 = System.Text.Encoding.GetEncoding("GB2312");
+                Encoding gb2312 = System.Text.Encoding.GetEncoding("GB2312");
                 string strscl;
                 foreach (DataRow item in dt.Rows)
                 {
@@ -97,8 +97,8 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                     if (dt.Columns.Contains("联系人姓名") && item["联系人姓名"] != null && item["联系人姓名"].ToString() != "")
                     {
                         model.ContactName = item["联系人姓名"].ToString();
-                        strscl = Pinyin.ConvertEncoding(model.ContactName, Encoding.UTF8, UTF8);
-                        model.ContactPinYin = Pinyin.GetInitials(strscl, UTF8);
+                        strscl = Pinyin.ConvertEncoding(model.ContactName, Encoding.UTF8, gb2312);
+                        model.ContactPinYin = Pinyin.GetInitials(strscl, gb2312);
                         model.ContactPinYin = Pinyin.StrReplace(model.ContactPinYin);
                     }
 
@@ -118,8 +118,8 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                     if (dt.Columns.Contains("部门名称") && item["部门名称"] != null && item["部门名称"].ToString() != "")
                     {
                         model.DepartmentName = item["部门名称"].ToString();
-                        strscl = Pinyin.ConvertEncoding(model.DepartmentName.Replace("长", "Z"), Encoding.UTF8, UTF8);
-                        model.DepartmentPinYin = Pinyin.GetInitials(strscl, UTF8);
+                        strscl = Pinyin.ConvertEncoding(model.DepartmentName.Replace("长", "Z"), Encoding.UTF8, gb2312);
+                        model.DepartmentPinYin = Pinyin.GetInitials(strscl, gb2312);
                     }
 
                     //科室名称
@@ -132,8 +132,8 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
                     if (dt.Columns.Contains("职务名称") && item["职务名称"] != null && item["职务名称"].ToString() != "")
                     {
                         model.JobTitle = item["职务名称"].ToString();
-                        strscl = Pinyin.ConvertEncoding(model.JobTitle.Replace("长", "Z"), Encoding.UTF8, UTF8);
-                        model.JobTitlePinYin = Pinyin.GetInitials(strscl, UTF8);
+                        strscl = Pinyin.ConvertEncoding(model.JobTitle.Replace("长", "Z"), Encoding.UTF8, gb2312);
+                        model.JobTitlePinYin = Pinyin.GetInitials(strscl, gb2312);
                     }
 
                     //办公电话
