@@ -90,8 +90,8 @@ namespace SIPRecordingService
                 List<Employee> ListEmployee = employeeManager.GetModelList("");
                 Employee employee = new Employee();
                 string localextension = "";
-                string ExtensionNodigits = appConfigManager.GetModel("LocalAreaNum");
-                telephonearea = telephoneareaManager.GetModelByAreaCode(ExtensionNodigits);
+                string localAreaNum = appConfigManager.GetModel("LocalAreaNum");
+                telephonearea = telephoneareaManager.GetModelByAreaCode(localAreaNum);
 
                 List<OrkTape> orkTapes = callrecordManager.GetListOrkTape(string.Format("localEntryPoint!='ls' AND direction!=3 order by id"));
                 List<Department> ListDepartment = departmentManager.GetModelList("");
@@ -149,7 +149,7 @@ namespace SIPRecordingService
                                 callRecord.DepartmentName = depModel.DepartmentName;
                             }
 
-                            BelongingTo(callRecord, ExtensionNodigits);
+                            BelongingTo(callRecord, localAreaNum);
 
                             callRecord.CallDate = item.Timestamp;
                             callRecord.StartTime = item.Timestamp.ToString("HH:mm:ss");
