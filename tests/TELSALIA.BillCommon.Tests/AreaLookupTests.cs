@@ -1,3 +1,4 @@
+using System.Threading;
 using TELSALIA.BillCommon.BusinessLogic.BLL;
 using TELSALIA.BillCommon.Models.DataModel;
 using Xunit;
@@ -20,6 +21,18 @@ namespace TELSALIA.BillCommon.Tests
             Assert.Equal("甘肃", mgr.GetModelByAreaCode("0943").Area);
             Assert.Null(mgr.GetModelByCallNum("099912345678"));
             Assert.Null(mgr.GetModelByCallNum("12345678"));
+
+            // a reload waits while a lookup holds the cache, and only then empties it
+            Thread reload;
+            lock (TelephoneareaManager.telphoneDic)
+            {
+                reload = new Thread(mgr.GetTelphoneDic);
+                reload.Start();
+                for (int i = 0; i < 200 && (reload.ThreadState & ThreadState.WaitSleepJoin) == 0; i++)
+                    Thread.Sleep(10);
+                Assert.True(TelephoneareaManager.telphoneDic.ContainsKey("0738"));
+            }
+            reload.Join();
 
             string where = "AreaCode in ('0738','0943')";
             Assert.Equal(2, mgr.SelectCount(where));

@@ -21,10 +21,10 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
 
         public void GetTelphoneDic()
         {
-            telphoneDic.Clear();
-
             lock (telphoneDic)
             {
+                telphoneDic.Clear();
+
                 List<Telephonearea> res = GetModelList("");
                 if (res == null)
                 {
