@@ -42,6 +42,13 @@ namespace TELSALIA.BillCommon.Tests
             Assert.Equal(top.ContactsDirectoryID, li.ContactsDirectoryID);
             Assert.Equal(0, contacts.GetModel("UserName='j26' and MobilePhone='13900002628'").ContactsDirectoryID);
             Assert.Equal(0, directories.GetDataTable("ContactsDirectoryName=''").Rows.Count);
+
+            // a later import finds the directories made before and makes none again
+            sheet.Rows.Clear();
+            sheet.Rows.Add("J26总公司@销售部", "赵六", "", "", "13900002629");
+            Assert.Equal(0, contacts.InsertModel(sheet, "j26", out rows));
+            Assert.Single(directories.GetDataTable("ContactsDirectoryName='J26总公司'").Rows);
+            Assert.Equal(sales.ContactsDirectoryID, contacts.GetModel("UserName='j26' and MobilePhone='13900002629'").ContactsDirectoryID);
         }
     }
 }

@@ -28,6 +28,7 @@ namespace TELSALIA.BillCommon.BusinessLogic.BLL
             if (dt != null)
             {
                 Dictionary<int, string> dicContactsDirectory = new Dictionary<int, string>();
+                GetdicContactsDirectory(cManager.GetDataTable(""), dicContactsDirectory, 0);
 
                 ContactsList model;
                 if (dt.Columns.Contains("目录名称"))
